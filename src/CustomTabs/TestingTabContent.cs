@@ -1,0 +1,172 @@
+using Sellera.Helpers;
+using Sellera.Interfaces;
+using Sellera.Models;
+using MetroFramework.Controls;
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace Sellera.CustomTabs
+{
+    public partial class TestingTabContent : MetroUserControl, ITabContent
+    {
+        private readonly ISerialService serialService;
+
+        private bool tabVisible;
+
+        public TestingTabContent(ISerialService serialService)
+        {
+            InitializeComponent();
+            this.serialService = serialService;
+            // Only a disconnect clears the display; a reconnect leaves the toggles alone until the
+            // next poll.
+            this.serialService.ConnectivityChanged += (sender, args) => { if (!this.serialService.ConnectedToDevice) Reset(); };
+            // Any model property change rebuilds the peripheral list, not only changes to
+            // Peripherals.
+            SelleraModel.Instance.PropertyChanged += (sender, args) =>
+            {
+                peripheralsLabel.Text = $"Peripherals: {SelleraModel.Instance.Peripherals.Count}";
+                CreatePeripherals();
+            };
+        }
+
+        /// <summary>
+        /// Stops the input polling loop started by OnTabVisible.
+        /// </summary>
+        public void OnTabHidden()
+        {
+            tabVisible = false;
+        }
+
+        public void OnTabVisible()
+        {
+            tabVisible = true;
+            GetOutputState();
+            InputListener();
+        }
+
+        private void CreatePeripherals()
+        {
+            // Copy the collection to a list first, because removing controls while enumerating
+            // Controls directly would change the collection during the loop.
+            foreach (Control c in peripheralPanel.Controls.Cast<Control>().ToList())
+                if (c is CustomControls.PeripheralControl)
+                    peripheralPanel.Controls.Remove(c);
+
+            foreach (var peripheral in SelleraModel.Instance.Peripherals)
+                peripheralPanel.Controls.Add(new CustomControls.PeripheralControl(serialService, peripheral));
+        }
+
+        private void GetInputState()
+        {
+            serialService.SendCommand("GETINPUT 1 2 3 4", () => Utilities.HandleResponse(OnGetInputsReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
+            foreach (Control c in peripheralPanel.Controls)
+                if (c is CustomControls.PeripheralControl pControl)
+                    pControl.GetInputState();
+        }
+
+        private void GetOutputState()
+        {
+            serialService.SendCommand("GETOUTPUT 1 2", () => Utilities.HandleResponse(OnGetOutputsReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
+            foreach (Control c in peripheralPanel.Controls)
+                if (c is CustomControls.PeripheralControl pControl)
+                    pControl.GetOutputState();
+        }
+
+        private void InputListener()
+        {
+            Task.Run(async () =>
+            {
+                // The loop reads tabVisible on each pass, so hiding the tab ends polling within
+                // about one second; showing it again starts a new loop.
+                while (tabVisible)
+                {
+                    if (serialService.ConnectedToDevice)
+                        GetInputState();
+
+                    // Wait one second between polls; the first poll is sent immediately when the
+                    // tab becomes visible.
+                    await Task.Delay(1000);
+                }
+            });
+        }
+
+        private void OnGetInputsReceived(string data)
+        {
+            // The "INPUT " prefix is stripped so each remaining line starts with the input number.
+            string[] lines = Utilities.GetLineArray(data.Replace("INPUT ", string.Empty));
+
+            foreach (string line in lines)
+            {
+                // Each line is expected as "number=state", e.g. "3=ON"; lines for other numbers
+                // are ignored.
+                string[] values = line.Split(new char[] { '=' });
+
+                if (values[0].Equals("1"))
+                    input1Toggle.Checked = values[1].Equals("ON");
+                else if (values[0].Equals("2"))
+                    input2Toggle.Checked = values[1].Equals("ON");
+                else if (values[0].Equals("3"))
+                    input3Toggle.Checked = values[1].Equals("ON");
+                else if (values[0].Equals("4"))
+                    input4Toggle.Checked = values[1].Equals("ON");
+            }
+        }
+
+        private void OnGetOutputsReceived(string data)
+        {
+            string[] lines = Utilities.GetLineArray(data.Replace("OUTPUT ", string.Empty));
+
+            foreach (string line in lines)
+            {
+                string[] values = line.Split(new char[] { '=' });
+
+                if (values[0].Equals("1"))
+                    output1Toggle.Checked = values[1].Equals("ON");
+                else if (values[0].Equals("2"))
+                    output2Toggle.Checked = values[1].Equals("ON");
+            }
+        }
+
+        private void OnManualDataReceived(string data)
+        {
+            // Only an exact "OK" followed by CR LF counts as success; any other reply shows the
+            // error box.
+            if (data != "OK\r\n")
+                MessageBox.Show("Something went wrong. Please try again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void Output1Toggle_CheckedChanged(object sender, EventArgs e)
+        {
+            // Reset() clears the toggles after a disconnect, which raises CheckedChanged; this
+            // guard keeps those changes from sending commands.
+            if (!serialService.ConnectedToDevice)
+                return;
+
+            // Switching on sends OUTTIME with zero delay and duration; switching off sends a plain
+            // OUTPUT command.
+            string command = output1Toggle.Checked ? $"OUTTIME {1}=ON DELAY ={0} DURATION={0}" : $"OUTPUT {1}=OFF";
+            serialService.SendCommand(command, () => Utilities.HandleResponse(OnManualDataReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
+        }
+
+        private void Output2Toggle_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!serialService.ConnectedToDevice)
+                return;
+
+            string command = output2Toggle.Checked ? $"OUTTIME {2}=ON DELAY ={0} DURATION={0}" : $"OUTPUT {2}=OFF";
+            serialService.SendCommand(command, () => Utilities.HandleResponse(OnManualDataReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
+        }
+
+        private void Reset()
+        {
+            output1Toggle.Checked = false;
+            output2Toggle.Checked = false;
+            input1Toggle.Checked = false;
+            input2Toggle.Checked = false;
+            input3Toggle.Checked = false;
+            input4Toggle.Checked = false;
+        }
+    }
+}

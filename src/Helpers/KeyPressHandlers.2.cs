@@ -1,0 +1,312 @@
+using System.Windows.Forms;
+
+namespace Sellera.Helpers
+{
+    /// <summary>
+    /// Static KeyPress handlers shared by the numeric text boxes. Each one decides whether a
+    /// keystroke reaches the control through e.Handled, and some also write the Text property
+    /// directly.
+    /// </summary>
+    public static class KeyPressHandlers
+    {
+        /// <summary>
+        /// Rejects any non-digit key. Digits fall through to the control's normal input.
+        /// </summary>
+        public static void Integer_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Accepts either a plain TextBox or the italic-prompt Metro box. Any other sender
+            // gives null here.
+            object textField = (object)(sender as TextBox) ?? sender as ControlOverrides.MetroTextBoxItalicPrompt;
+
+            SingleFieldValidation(ref textField, ref e);
+        }
+
+        /// <summary>
+        /// Keeps a priority field to a single digit. After the switch, a key reaches the field only
+        /// when the field is empty, and e.Handled is always forced to true at the end.
+        /// </summary>
+        public static void Priority_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            object textField = (object)(sender as TextBox) ?? sender as ControlOverrides.MetroTextBoxItalicPrompt;
+
+            SingleFieldValidation(ref textField, ref e);
+
+            /* Null Pointer Exception Just In Case */
+            if (textField == null) return;
+
+            // The local copy is written back to the control after the switch, so any change to it
+            // inside the switch replaces the field text.
+            var text = ((Control)textField).Text;
+            switch (e.KeyChar)
+            {
+                case '4':
+                    // The key '4' only counts while the field is empty. Otherwise the method
+                    // returns at once, leaving e.Handled as SingleFieldValidation set it.
+                    if (!(((Control)textField).Text.Length <= 0)) return;
+                    {
+                        e.Handled = false;
+                        /* Text number must be between 0 and 4*/
+                        break;
+                    }
+                case '0':
+                    // With an empty field and an accepted key, '0' is left for the empty-field
+                    // append below, so the text becomes "0".
+                    if (text.Length == 0 && !e.Handled)
+                    {
+                        e.Handled = false;
+                        /* if text is empty and handled is true don't add 0*/
+                    }
+                    else
+                    {
+                        // A '0' typed into a non-empty field appends "0" to the local text, so
+                        // "12" becomes "120".
+                        if (!e.Handled)
+                        {
+                            /* Handled event is false 12 -> 120*/
+                            text += "0";
+                        }
+                    }
+
+                    break;
+            }
+
+            ((Control)textField).Text = text;
+            /* Keypress not handled if control text is empty and e.Handled is false than add e.KeyChar to the control text*/
+            if (string.IsNullOrEmpty(((Control)textField).Text))
+            {
+                if (!e.Handled) ((Control)textField).Text = ((Control)textField).Text + e.KeyChar;
+            }
+
+            // The control never inserts the key itself, because every accepted character was
+            // already written to Text above.
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// Only checks that tokenType is one of the four known values and does nothing for any of
+        /// them. Any other value throws.
+        /// </summary>
+        public static void Colon_KeyPress(object sender, KeyPressEventArgs e, TypeOfToken tokenType)
+        {
+            switch (tokenType)
+            {
+                case TypeOfToken.Hours:
+                    break;
+                case TypeOfToken.Minutes:
+                    break;
+                case TypeOfToken.MicroSeconds:
+                    break;
+                case TypeOfToken.Seconds:
+                    break;
+                default:
+                    throw new System.Exception("tokenType outside range of enumeration.");
+            }
+        }
+
+        /// <summary>
+        /// Builds a time field one digit at a time for the given token. MultipleFieldValidation
+        /// runs first and may already have appended the key and toggled e.Handled. The token cases
+        /// below then toggle it again, so the outcome depends on both steps.
+        /// </summary>
+        public static void Macro_KeyPress(object sender, KeyPressEventArgs e, TypeOfToken tokenType)
+        {
+            object textField = (object)(sender as TextBox) ?? sender as ControlOverrides.MetroTextBoxItalicPrompt;
+
+            /* Null Pointer Exception Just In Case */
+            if (textField == null) return;
+
+            // This snapshot is taken before MultipleFieldValidation writes Text, so the checks
+            // below see the text as it was before this key.
+            var text = ((Control)textField).Text;
+
+            switch (tokenType)
+            {
+                case TypeOfToken.Hours:
+                    MultipleFieldValidation(ref textField, ref e);
+
+                    if (text.Length == 0)
+                    {
+                        switch (e.KeyChar)
+                        {
+                            case '2':
+                                {
+                                    if (!e.Handled)
+                                    {
+                                        ((Control)textField).Text = ((Control)textField).Text + e.KeyChar;
+                                    }
+                                }
+                                break;
+                            default:
+                                {
+                                    // Toggling rather than assigning inverts whatever
+                                    // MultipleFieldValidation decided, so a key it rejected is let
+                                    // through again here.
+                                    e.Handled = e.Handled != true;
+                                }
+                                break;
+                        }
+                    }
+                    else
+                    {
+                        switch (text)
+                        {
+                            // 51 is the code for '3', so after a leading "2", only the digits 0 to
+                            // 3 take the branch below.
+                            case "2" when e.KeyChar > 51:
+                                {
+                                    e.Handled = e.Handled != true;
+                                }
+                                break;
+                            case "2":
+                                {
+                                    if (!e.Handled)
+                                    {
+                                        ((Control)textField).Text = ((Control)textField).Text + e.KeyChar;
+                                    }
+                                }
+                                break;
+                        }
+                    }
+
+                    break;
+                case TypeOfToken.Minutes:
+                    MultipleFieldValidation(ref textField, ref e);
+
+                    if (text.Length == 0)
+                    {
+                        e.Handled = e.Handled != true;
+                    }
+                    else
+                    {
+                        switch (text)
+                        {
+                            // 57 and 48 are the codes for '9' and '0'. Any non-digit after "5" has
+                            // its e.Handled flag toggled.
+                            case "5" when e.KeyChar > 57:
+                            case "5" when e.KeyChar < 48:
+                                {
+                                    e.Handled = e.Handled != true;
+                                }
+                                break;
+                            case "5":
+                                {
+                                    if (!e.Handled)
+                                    {
+                                        ((Control)textField).Text = ((Control)textField).Text + e.KeyChar;
+                                    }
+                                }
+                                break;
+                        }
+                    }
+
+                    break;
+                case TypeOfToken.Seconds:
+                    MultipleFieldValidation(ref textField, ref e);
+
+                    if (text.Length == 0)
+                    {
+                        e.Handled = e.Handled != true;
+                    }
+                    else
+                    {
+                        switch (text)
+                        {
+                            case "5" when e.KeyChar > 57:
+                            case "5" when e.KeyChar < 48:
+                                {
+                                    e.Handled = e.Handled != true;
+                                }
+                                break;
+                            case "5":
+                                {
+                                    if (!e.Handled)
+                                    {
+                                        ((Control)textField).Text = ((Control)textField).Text + e.KeyChar;
+                                    }
+                                }
+                                break;
+                        }
+                    }
+
+                    break;
+                case TypeOfToken.MicroSeconds:
+                    MultipleFieldValidation(ref textField, ref e);
+
+                    // Unlike the other tokens, there is no empty-text branch here, so the first
+                    // key's fate is set only by MultipleFieldValidation.
+                    switch (text)
+                    {
+                        case "9" when e.KeyChar > 57 || e.KeyChar < 48:
+                            {
+                                e.Handled = e.Handled != true;
+                            }
+                            break;
+                        case "9":
+                            {
+                                if (!e.Handled)
+                                {
+                                    ((Control)textField).Text = ((Control)textField).Text + e.KeyChar;
+                                }
+                            }
+                            break;
+                    }
+
+                    break;
+                default:
+                    throw new System.Exception("tokenType outside range of enumeration.");
+            }
+        }
+
+        /// <summary>
+        /// Digits are the codes 48 to 57 ('0' to '9'). For any other key, e.Handled is toggled, not
+        /// set, so a flag that is already true becomes false again.
+        /// </summary>
+        public static void SingleFieldValidation(ref object textField, ref KeyPressEventArgs e)
+        {
+            if (e.KeyChar < 48 || e.KeyChar > 57) e.Handled = e.Handled != true;
+        }
+
+        /// <summary>
+        /// Caps the field at two characters and refuses a leading '0'. An accepted key is written
+        /// straight into Text, and e.Handled is left false. So unless a caller flips it, the
+        /// control also inserts the key and the character appears twice.
+        /// </summary>
+        public static void MultipleFieldValidation(ref object textField, ref KeyPressEventArgs e)
+        {
+            var text = ((Control)textField).Text;
+            if (((Control)textField).Text.Length < 2)
+            {
+                // A first '0' toggles e.Handled instead of appending anything.
+                if (text.Length == 0 && e.KeyChar == '0')
+                {
+                    /* Set Handled to true if text lenght is 0 and keypress key is 0 */
+                    e.Handled = e.Handled != true;
+                }
+                else
+                {
+                    if (e.Handled != true)
+                    {
+                        /* If  e.Handled not true AND textbox value is not 0 than add e.KeyChar on right side of the textField Text */
+                        text += e.KeyChar;
+                    }
+                }
+            }
+            else
+            {
+                // A third key toggles e.Handled, so it is rejected only if the flag was false on
+                // entry.
+                e.Handled = e.Handled != true;
+            }
+
+            ((Control)textField).Text = text;
+        }
+
+        /// <summary>
+        /// Used by the supervisor box. It allows digits only, so '+' and spaces cannot be typed.
+        /// </summary>
+        public static void Phone_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar < 48 || e.KeyChar > 57) e.Handled = e.Handled != true;
+        }
+    }
+}
