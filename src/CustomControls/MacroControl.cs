@@ -53,7 +53,7 @@ namespace Sellera.CustomControls
 
             string command = string.Format("MACRO SET {0} KEY=\"{1}\" MACRO=\"{2}\"", MacroNumber, key,
                 macroText.Text.CleanNewLines());
-            serialService.SendCommand(command, failedCommandAction: () => MessageBox.Show(
+            serialService.SendCommand(command, onFailure: () => MessageBox.Show(
                 "There was an error during saving.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Error));
         }
 

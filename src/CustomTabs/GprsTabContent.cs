@@ -1,6 +1,5 @@
 using Sellera.ControlOverrides;
 using Sellera.CustomControls;
-using Sellera.Dialogs;
 using Sellera.Helpers;
 using Sellera.Interfaces;
 using Sellera.Models;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml;
 using Sellera.CustomControls;
 using Sellera.Helpers;
-using Sellera.Helpers.Constants;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Models;
 using MetroFramework.Controls;

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using Sellera.CustomTabs;
-using Sellera.Enums;
 using Sellera.Helpers;
 using Sellera.Interfaces;
 using Sellera.Models;
@@ -687,7 +686,7 @@ namespace Sellera.Forms
                             }, serialService.IncomingData);
                         },
                         null,
-                        Utilities.SomethingWentWrongMessage, watchdog: true);
+                        Utilities.SomethingWentWrongMessage, enqueueIfEmpty: true);
 
                     await Task.Delay(SignalTrackingInterval);
                 }

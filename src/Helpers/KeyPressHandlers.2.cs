@@ -7,20 +7,8 @@ namespace Sellera.Helpers
     /// keystroke reaches the control through e.Handled, and some also write the Text property
     /// directly.
     /// </summary>
-    public static class KeyPressHandlers
+    public static partial class KeyPressHandlers
     {
-        /// <summary>
-        /// Rejects any non-digit key. Digits fall through to the control's normal input.
-        /// </summary>
-        public static void Integer_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Accepts either a plain TextBox or the italic-prompt Metro box. Any other sender
-            // gives null here.
-            object textField = (object)(sender as TextBox) ?? sender as ControlOverrides.MetroTextBoxItalicPrompt;
-
-            SingleFieldValidation(ref textField, ref e);
-        }
-
         /// <summary>
         /// Keeps a priority field to a single digit. After the switch, a key reaches the field only
         /// when the field is empty, and e.Handled is always forced to true at the end.
@@ -299,14 +287,6 @@ namespace Sellera.Helpers
             }
 
             ((Control)textField).Text = text;
-        }
-
-        /// <summary>
-        /// Used by the supervisor box. It allows digits only, so '+' and spaces cannot be typed.
-        /// </summary>
-        public static void Phone_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar < 48 || e.KeyChar > 57) e.Handled = e.Handled != true;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Sellera.Helpers
     /// <summary>
     /// KeyPress callbacks to validate input.
     /// </summary>
-    public static class KeyPressHandlers
+    public static partial class KeyPressHandlers
     {
         public static void FloatingNumberOnly_KeyPress(object sender, KeyPressEventArgs e)
         {

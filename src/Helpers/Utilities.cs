@@ -6,7 +6,7 @@ namespace Sellera.Helpers
 {
     public static class Utilities
     {
-        public static string CleanNewLines(string text)
+        public static string CleanNewLines(this string text)
         {
             // Sanitize
             text = text.Replace("\n", string.Empty);
