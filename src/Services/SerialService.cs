@@ -36,6 +36,11 @@ namespace Sellera.Services
         private const int CommandWaitInterval = 100;
 
         /// <summary>
+        /// Mono never raises <see cref="SerialPort.DataReceived"/> on Linux.
+        /// </summary>
+        private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
         /// Reentrancy (race condition) protector for <see cref="AutoConnect"/>
         /// </summary>
         private static int autoConnectRunning;
@@ -418,6 +423,10 @@ namespace Sellera.Services
 
                         while (waitingForResponse && totalTime < timeout)
                         {
+                            // Under Mono the reply is polled for, as no DataReceived event comes.
+                            if (IsMono && serialPort.IsOpen && serialPort.BytesToRead > 0)
+                                OnSerialPort_OnDataReceived(serialPort, null);
+
                             waitingForResponse = Interlocked.Read(ref receivedResponse) == 0;
                             totalTime += CommandWaitInterval;
                             await Task.Delay(CommandWaitInterval);

@@ -1,9 +1,13 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Sellera.Forms;
+using Sellera.Interfaces;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -12,11 +16,13 @@ namespace Sellera.Tests
 {
     /// <summary>
     /// The program as a user starts it: Program.Main on a UI thread of its own, with its main
-    /// window shared by every test of the collection.
+    /// window shared by every test of the collection, and the device stand-in on /dev/ttyUSB0
+    /// started and stopped as a test needs.
     /// </summary>
     public sealed class ProgramWindow : IDisposable
     {
         private readonly Thread thread;
+        private Process device;
 
         public ProgramWindow()
         {
@@ -27,14 +33,21 @@ namespace Sellera.Tests
             thread.Start();
 
             MainForm = WaitFor(() => Application.OpenForms.OfType<MainForm>().FirstOrDefault(form => form.IsHandleCreated));
+            SerialService = (ISerialService) typeof(MainForm)
+                .GetField("serialService", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MainForm);
         }
 
         public MainForm MainForm { get; }
 
         /// <summary>
-        /// Polls on the UI thread until the value is set, for 30 seconds at most.
+        /// The serial service the main window made and hands to every tab.
         /// </summary>
-        public static T WaitFor<T>(Func<T> value, int seconds = 30)
+        public ISerialService SerialService { get; }
+
+        /// <summary>
+        /// Polls on the UI thread until the value is set, for 40 seconds at most.
+        /// </summary>
+        public static T WaitFor<T>(Func<T> value, int seconds = 40)
         {
             var deadline = DateTime.Now.AddSeconds(seconds);
             while (true)
@@ -55,13 +68,94 @@ namespace Sellera.Tests
         public T Ui<T>(Func<T> code) => (T) MainForm.Invoke(code);
 
         /// <summary>
+        /// Runs code on the UI thread without waiting for it, as a click that opens a modal box.
+        /// </summary>
+        public void Later(Action code) => MainForm.BeginInvoke(code);
+
+        /// <summary>
         /// A control of the main window by its designer name.
         /// </summary>
-        public T Find<T>(string name) where T : Control => Ui(() => (T) MainForm.Controls.Find(name, true).First());
+        public T Find<T>(string name) where T : Control => Find<T>(MainForm, name);
+
+        public T Find<T>(Control parent, string name) where T : Control =>
+            Ui(() => (T) parent.Controls.Find(name, true).First());
+
+        public string[] TabNames() =>
+            Ui(() => Find<TabControl>("tabControl").TabPages.Cast<TabPage>().Select(page => page.Text).ToArray());
+
+        /// <summary>
+        /// Waits for an open window with this title, such as a message box, and clicks its button.
+        /// </summary>
+        public void Answer(string title, string button)
+        {
+            var dialog = WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Text == title));
+            WaitFor(() =>
+            {
+                var found = dialog.Controls.Find(button);
+                found?.PerformClick();
+                return found != null;
+            });
+            WaitFor(() => dialog.IsDisposed || !dialog.Visible);
+        }
+
+        /// <summary>
+        /// Starts the device stand-in if it is not running, and waits until the program has found
+        /// it and read its peripherals.
+        /// </summary>
+        public void Online(string arguments = "")
+        {
+            if (device == null)
+            {
+                device = Process.Start(new ProcessStartInfo("python3",
+                    $"{RepositoryFile("stubs/device/device.py")} /dev/ttyUSB0 {arguments}") { UseShellExecute = false });
+            }
+
+            WaitFor(() => SerialService.ConnectedToDevice && TabNames().Contains("Analog Tune"));
+        }
+
+        /// <summary>
+        /// Stops the device stand-in, and waits until the program has noticed.
+        /// </summary>
+        public void Offline()
+        {
+            if (device != null)
+            {
+                Process.Start("kill", device.Id.ToString()).WaitForExit();
+                device.WaitForExit();
+                device = null;
+            }
+
+            WaitFor(() => !SerialService.ConnectedToDevice);
+        }
+
+        /// <summary>
+        /// Sends a command to the device through the program and returns the reply.
+        /// </summary>
+        public string Send(string command)
+        {
+            string reply = null;
+            SerialService.SendCommand(command, () => reply = SerialService.IncomingData);
+            return WaitFor(() => reply);
+        }
+
+        /// <summary>
+        /// The alpha of the top left pixel of a blank placeholder image, which tells the images apart.
+        /// </summary>
+        public int Mark(Image image) => Ui(() => ((Bitmap) image).GetPixel(0, 0).A);
+
+        public static string RepositoryFile(string path)
+        {
+            var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(directory.FullName, path)))
+                directory = directory.Parent;
+            return Path.Combine(directory.FullName, path);
+        }
 
         public void Dispose()
         {
-            MainForm.Invoke((Action) MainForm.Close);
+            Offline();
+            foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                form.Invoke((Action) form.Close);
             thread.Join(10000);
         }
     }
@@ -69,5 +163,15 @@ namespace Sellera.Tests
     [CollectionDefinition("program")]
     public class ProgramCollection : ICollectionFixture<ProgramWindow>
     {
+    }
+
+    internal static class ControlSearch
+    {
+        /// <summary>
+        /// The first button under a control with this text.
+        /// </summary>
+        public static Button Find(this Control.ControlCollection controls, string text) =>
+            controls.Cast<Control>().Select(control => control is Button button && button.Text == text
+                ? button : control.Controls.Find(text)).FirstOrDefault(button => button != null);
     }
 }

@@ -1,5 +1,3 @@
-using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Sellera.Tests
@@ -17,10 +15,10 @@ namespace Sellera.Tests
         [Fact]
         public void WithoutDeviceShowsTheOfflineTabsAndNoDevice()
         {
-            var tabs = window.Find<TabControl>("tabControl");
-            Assert.Equal(new[] { "Program", "Macros", "GPRS" },
-                window.Ui(() => tabs.TabPages.Cast<TabPage>().Select(page => page.Text).ToArray()));
-            Assert.Equal("No device found", window.Find<Button>("selleraButton").Text);
+            window.Offline();
+
+            Assert.Equal(new[] { "Program", "Macros", "GPRS" }, window.TabNames());
+            Assert.Equal("No device found", window.Find<System.Windows.Forms.Button>("selleraButton").Text);
         }
     }
 }
