@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Sellera.CustomControls;
 using Sellera.Forms;
 using Xunit;
 
@@ -51,13 +50,13 @@ namespace Sellera.Tests
         public void ReadsThePeripheralsOnConnectAndWithTheirButton()
         {
             window.Online();
-            var rows = TuneRows();
+            var rows = window.TuneRows();
 
             Assert.Equal("Peripherals: 2", window.Find<Button>("peripheralButton").Text);
             Assert.Equal(2, rows.Length);
 
             window.Ui(() => { window.Find<Button>("peripheralButton").PerformClick(); return true; });
-            var newRows = ProgramWindow.WaitFor(() => TuneRows().Except(rows).ToArray() is var fresh && fresh.Length == 2 ? fresh : null);
+            var newRows = ProgramWindow.WaitFor(() => window.TuneRows().Except(rows).ToArray() is var fresh && fresh.Length == 2 ? fresh : null);
 
             Assert.Equal(new[] { "Peripheral 1", "Peripheral 2" },
                 newRows.Select(row => window.Find<Label>(row, "peripheralLabel").Text).OrderBy(text => text));
@@ -103,9 +102,6 @@ namespace Sellera.Tests
 
             Assert.True(failed);
         }
-
-        private PeripheralAnalogTune[] TuneRows() =>
-            window.Ui(() => window.Find<Control>("analogPortsPanel").Controls.OfType<PeripheralAnalogTune>().ToArray());
 
         internal static Image Resource(string name) =>
             (Image) typeof(MainForm).Assembly.GetType("Sellera.Properties.Resources")

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Sellera.CustomControls;
+using Sellera.CustomTabs;
 using Sellera.Forms;
 using Sellera.Interfaces;
 using Xunit;
@@ -80,6 +82,30 @@ namespace Sellera.Tests
         public T Find<T>(Control parent, string name) where T : Control =>
             Ui(() => (T) parent.Controls.Find(name, true).First());
 
+        public ProgramTabContent Programs => Find<ProgramTabContent>("ProgramTabContent");
+
+        public MacrosTabContent Macros => Find<MacrosTabContent>("MacrosTabContent");
+
+        public GprsTabContent Gprs => Find<GprsTabContent>("GprsTabContent");
+
+        public PeripheralAnalogTune[] TuneRows() =>
+            Ui(() => MainForm.Controls.Find("analogPortsPanel", true)
+                .SelectMany(panel => panel.Controls.OfType<PeripheralAnalogTune>()).OrderBy(row => row.Top).ToArray());
+
+        /// <summary>
+        /// Clicks a button of the main window that opens no modal window.
+        /// </summary>
+        public void Click(string name) => Ui(() => { Find<Button>(name).PerformClick(); return true; });
+
+        /// <summary>
+        /// Clicks Reload Data and waits until the last reply has been shown.
+        /// </summary>
+        public void Reload()
+        {
+            Click("refreshButton");
+            WaitFor(() => Find<Button>("refreshButton").Enabled);
+        }
+
         public string[] TabNames() =>
             Ui(() => Find<TabControl>("tabControl").TabPages.Cast<TabPage>().Select(page => page.Text).ToArray());
 
@@ -96,6 +122,18 @@ namespace Sellera.Tests
                 return found != null;
             });
             WaitFor(() => dialog.IsDisposed || !dialog.Visible);
+        }
+
+        /// <summary>
+        /// Waits for a file dialog with this title, types the path as its file name and confirms.
+        /// </summary>
+        public void ChooseFile(string title, string path, string button)
+        {
+            var dialog = WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Text == title));
+            WaitFor(() => dialog.Controls.OfType<ComboBox>().First(box => box.Text == "SelleraData.ird").Text = path);
+            Answer(title, button);
+            // Whatever the click runs after the dialog closes has run once this returns.
+            Ui(() => true);
         }
 
         /// <summary>
