@@ -67,9 +67,9 @@ namespace Sellera.CustomControls
 
         public void UpdateCommandBox(string command)
         {
-            // The sum ignores the "|" separator, so an appended command can bring the total to 61
-            // characters; the text box MaxLength of 60 applies only to typing.
-            if (command.Length + macroText.Text.Length > 60)
+            // The "|" separator counts too, so the macro never passes 60 characters; the text box
+            // MaxLength of 60 applies only to typing.
+            if (command.Length + macroText.Text.Length + (string.IsNullOrEmpty(macroText.Text) ? 0 : 1) > 60)
             {
                 MessageBox.Show(
                     "You cannot add this macro command, because the total length of the macro command would exceed the 60 character limit.",

@@ -79,8 +79,19 @@ namespace Sellera.Tests
         /// </summary>
         public T Find<T>(string name) where T : Control => Find<T>(MainForm, name);
 
+        /// <summary>
+        /// The control of this name nearest to the parent.
+        /// </summary>
         public T Find<T>(Control parent, string name) where T : Control =>
-            Ui(() => (T) parent.Controls.Find(name, true).First());
+            Ui(() => (T) parent.Controls.Find(name, true).OrderBy(control => Depth(control, parent)).First());
+
+        private static int Depth(Control control, Control parent) => control == parent ? 0 : 1 + Depth(control.Parent, parent);
+
+        /// <summary>
+        /// Presses a key on a control, as the keyboard does.
+        /// </summary>
+        public void Press(Control control, Keys keys) => Ui(() => typeof(Control)
+            .GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(keys) }));
 
         public ProgramTabContent Programs => Find<ProgramTabContent>("ProgramTabContent");
 
@@ -110,18 +121,38 @@ namespace Sellera.Tests
             Ui(() => Find<TabControl>("tabControl").TabPages.Cast<TabPage>().Select(page => page.Text).ToArray());
 
         /// <summary>
+        /// Waits for an open window with this title.
+        /// </summary>
+        public Form Window(string title) =>
+            WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Text == title && form.Visible));
+
+        /// <summary>
         /// Waits for an open window with this title, such as a message box, and clicks its button.
         /// </summary>
         public void Answer(string title, string button)
         {
-            var dialog = WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Text == title));
-            WaitFor(() =>
-            {
-                var found = dialog.Controls.Find(button);
-                found?.PerformClick();
-                return found != null;
-            });
+            var dialog = Window(title);
+            var found = WaitFor(() => dialog.Controls.Find(button));
+            Later(found.PerformClick);
             WaitFor(() => dialog.IsDisposed || !dialog.Visible);
+        }
+
+        /// <summary>
+        /// Clicks a button that opens a message box with this title, and answers it.
+        /// </summary>
+        public void ClickAndAnswer(Control parent, string name, string title, string button = "OK")
+        {
+            Later(() => Find<Button>(parent, name).PerformClick());
+            Answer(title, button);
+        }
+
+        /// <summary>
+        /// Selects a tab of the main window by its text.
+        /// </summary>
+        public void SelectTab(string text)
+        {
+            var tabs = Find<TabControl>("tabControl");
+            Ui(() => tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(page => page.Text == text));
         }
 
         /// <summary>
@@ -129,7 +160,7 @@ namespace Sellera.Tests
         /// </summary>
         public void ChooseFile(string title, string path, string button)
         {
-            var dialog = WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Text == title));
+            var dialog = Window(title);
             WaitFor(() => dialog.Controls.OfType<ComboBox>().First(box => box.Text == "SelleraData.ird").Text = path);
             Answer(title, button);
             // Whatever the click runs after the dialog closes has run once this returns.
@@ -138,7 +169,7 @@ namespace Sellera.Tests
 
         /// <summary>
         /// Starts the device stand-in if it is not running, and waits until the program has found
-        /// it and read its peripherals.
+        /// it and has read all that it reads on connecting.
         /// </summary>
         public void Online(string arguments = "")
         {
@@ -149,6 +180,8 @@ namespace Sellera.Tests
             }
 
             WaitFor(() => SerialService.ConnectedToDevice && TabNames().Contains("Analog Tune"));
+            // Commands run in order, so this reply comes after those of the reads on connecting.
+            Send("VERSION");
         }
 
         /// <summary>
