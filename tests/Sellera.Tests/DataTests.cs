@@ -194,13 +194,7 @@ namespace Sellera.Tests
         [Fact]
         public void SaveFileWritesABackupOfTheTabs()
         {
-            window.Online();
-            Load(DeviceData);
-            window.Reload();
-            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ird");
-
-            window.Later(() => window.Find<Button>("exportButton").PerformClick());
-            window.ChooseFile("Save As", path, "Save");
+            var path = SaveBackup();
 
             var backup = XElement.Load(path);
             File.Delete(path);
@@ -224,20 +218,12 @@ namespace Sellera.Tests
         [Fact]
         public void LoadFileOfflineRebuildsTheTabsAndPeripheralsFromABackup()
         {
-            window.Online();
-            Load(DeviceData);
-            window.Reload();
+            var path = SaveBackup();
             var saved = Snapshot();
-            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ird");
-            window.Later(() => window.Find<Button>("exportButton").PerformClick());
-            window.ChooseFile("Save As", path, "Save");
             window.Offline();
             Assert.NotEqual(saved, Snapshot());
 
-            window.Later(() => window.Find<Button>("importButton").PerformClick());
-            window.ChooseFile("Open", path, "Open");
-            window.Answer("OK", "OK");
-            File.Delete(path);
+            LoadBackup(path);
 
             Assert.Contains("Analog Tune", window.TabNames());
             Assert.Equal(saved, Snapshot());
@@ -246,22 +232,39 @@ namespace Sellera.Tests
         [Fact]
         public void LoadFileOnlineFillsTheTabsButLeavesTheDevice()
         {
+            var path = SaveBackup();
+            Load("PROGRAM CLEAN");
+            window.Reload();
+
+            LoadBackup(path);
+
+            Assert.Equal("500", window.Ui(() => window.Programs.ProgramControls[0].actionDuration.Text));
+            Assert.Equal("35 FREE\r\n", window.Send("GETPROGRAM"));
+        }
+
+        /// <summary>
+        /// Fills the device, reads it into the tabs and saves them with Save File to a new file.
+        /// </summary>
+        private string SaveBackup()
+        {
             window.Online();
             Load(DeviceData);
             window.Reload();
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ird");
             window.Later(() => window.Find<Button>("exportButton").PerformClick());
             window.ChooseFile("Save As", path, "Save");
-            Load("PROGRAM CLEAN");
-            window.Reload();
+            return path;
+        }
 
+        /// <summary>
+        /// Reads a file with Load File, then deletes it.
+        /// </summary>
+        private void LoadBackup(string path)
+        {
             window.Later(() => window.Find<Button>("importButton").PerformClick());
             window.ChooseFile("Open", path, "Open");
             window.Answer("OK", "OK");
             File.Delete(path);
-
-            Assert.Equal("500", window.Ui(() => window.Programs.ProgramControls[0].actionDuration.Text));
-            Assert.Equal("35 FREE\r\n", window.Send("GETPROGRAM"));
         }
 
         /// <summary>
