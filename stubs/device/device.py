@@ -5,12 +5,13 @@ pseudo-terminal linked where the program looks for serial ports (shared/device-p
 It keeps the device's state while it runs: 35 program slots, 25 macro slots, the settings, a
 tuning per analog input, two T1 peripherals (4 inputs, 2 outputs, 4 analog inputs each), the
 input and output states, the raw analog values and a clock. Every reply is computed from that
-state. The raw analog values are a slow ramp, one step a second, as a changing sensor would give.
+state. Inputs 2 and 102 are on; the raw analog values are a slow ramp, one step a second, as a
+changing sensor would give.
 
-    device.py [LINK] [--signal N] [--inputs ID,ID,...]
+    device.py [LINK] [--signal N]
 
 LINK is the serial port path to create (default /dev/ttyUSB0); --signal is the GSM signal
-strength, 0-31 or 99 for none (default 18); --inputs are the inputs that are on (default 2,102).
+strength, 0-31 or 99 for none (default 18).
 """
 import argparse
 import datetime
@@ -27,6 +28,7 @@ PROGRAM_SLOTS = 35
 MACRO_SLOTS = 25
 PERIPHERALS = 2
 QUIET_SECONDS = 0.05
+INPUTS_ON = {"2", "102"}
 
 DEFAULT_SETTINGS = {
     "PASSWORD": "", "SUPERVISOR": "", "APN.NAME": "-", "APN.USER": "", "APN.PASS": "",
@@ -38,7 +40,7 @@ DEFAULT_SETTINGS = {
 class Device:
     """The controller's state and the commands that read and change it."""
 
-    def __init__(self, signal_strength, inputs_on):
+    def __init__(self, signal_strength):
         self.signal = signal_strength
         self.started = time.monotonic()
         self.clock_offset = datetime.timedelta()
@@ -47,7 +49,7 @@ class Device:
         self.settings = dict(DEFAULT_SETTINGS)
         ids = lambda count: [str(100 * p + i) for p in range(1, PERIPHERALS + 1) for i in range(1, count + 1)]
         self.analogs = ids(4)
-        self.inputs = {i: i in inputs_on for i in ["1", "2", "3", "4"] + ids(4)}
+        self.inputs = {i: i in INPUTS_ON for i in ["1", "2", "3", "4"] + ids(4)}
         self.outputs = {o: False for o in ["1", "2"] + ids(2)}
         self.timers = []
         self.tunings = {}
@@ -247,9 +249,8 @@ def main():
     parser = argparse.ArgumentParser(description="Stand-in for the controller device on a serial port.")
     parser.add_argument("link", nargs="?", default="/dev/ttyUSB0")
     parser.add_argument("--signal", type=int, default=18)
-    parser.add_argument("--inputs", default="2,102")
     options = parser.parse_args()
-    serve(options.link, Device(options.signal, set(options.inputs.split(","))))
+    serve(options.link, Device(options.signal))
 
 
 if __name__ == "__main__":
