@@ -67,9 +67,12 @@ namespace Sellera.Tests
         {
             window.Online();
             var signalImage = window.Find<PictureBox>("signalImage");
-            var good = window.Mark(Resource("ic_good_signal"));
+            // The blank placeholder images differ only in the alpha of their top left pixel.
+            int Mark(Image image) => window.Ui(() => ((Bitmap) image).GetPixel(0, 0).A);
+            var good = Mark((Image) typeof(MainForm).Assembly.GetType("Sellera.Properties.Resources")
+                .GetProperty("ic_good_signal", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
 
-            ProgramWindow.WaitFor(() => window.Mark(signalImage.BackgroundImage) == good, 20);
+            ProgramWindow.WaitFor(() => Mark(signalImage.BackgroundImage) == good, 20);
         }
 
         [Fact]
@@ -102,9 +105,5 @@ namespace Sellera.Tests
 
             Assert.True(failed);
         }
-
-        internal static Image Resource(string name) =>
-            (Image) typeof(MainForm).Assembly.GetType("Sellera.Properties.Resources")
-                .GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -175,8 +174,11 @@ namespace Sellera.Tests
         {
             if (device == null)
             {
+                var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(directory.FullName, "stubs/device/device.py")))
+                    directory = directory.Parent;
                 device = Process.Start(new ProcessStartInfo("python3",
-                    $"{RepositoryFile("stubs/device/device.py")} /dev/ttyUSB0 {arguments}") { UseShellExecute = false });
+                    $"{directory.FullName}/stubs/device/device.py /dev/ttyUSB0 {arguments}") { UseShellExecute = false });
             }
 
             WaitFor(() => SerialService.ConnectedToDevice && TabNames().Contains("Analog Tune"));
@@ -207,19 +209,6 @@ namespace Sellera.Tests
             string reply = null;
             SerialService.SendCommand(command, () => reply = SerialService.IncomingData);
             return WaitFor(() => reply);
-        }
-
-        /// <summary>
-        /// The alpha of the top left pixel of a blank placeholder image, which tells the images apart.
-        /// </summary>
-        public int Mark(Image image) => Ui(() => ((Bitmap) image).GetPixel(0, 0).A);
-
-        public static string RepositoryFile(string path)
-        {
-            var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(directory.FullName, path)))
-                directory = directory.Parent;
-            return Path.Combine(directory.FullName, path);
         }
 
         public void Dispose()
