@@ -10,8 +10,9 @@ namespace Sellera.Helpers
     public static partial class KeyPressHandlers
     {
         /// <summary>
-        /// Keeps a priority field to a single digit. After the switch, a key reaches the field only
-        /// when the field is empty, and e.Handled is always forced to true at the end.
+        /// Keeps a priority field to a single digit. Control keys such as Backspace are left to the
+        /// control. After the switch, a key reaches the field only when the field is empty, and
+        /// e.Handled is always forced to true at the end.
         /// </summary>
         public static void Priority_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -20,7 +21,7 @@ namespace Sellera.Helpers
             SingleFieldValidation(ref textField, ref e);
 
             /* Null Pointer Exception Just In Case */
-            if (textField == null) return;
+            if (textField == null || char.IsControl(e.KeyChar)) return;
 
             // The local copy is written back to the control after the switch, so any change to it
             // inside the switch replaces the field text.
@@ -28,9 +29,9 @@ namespace Sellera.Helpers
             switch (e.KeyChar)
             {
                 case '4':
-                    // The key '4' only counts while the field is empty. Otherwise the method
-                    // returns at once, leaving e.Handled as SingleFieldValidation set it.
-                    if (!(((Control)textField).Text.Length <= 0)) return;
+                    // The key '4' only counts while the field is empty. Otherwise it is refused
+                    // like any other second digit.
+                    if (!(((Control)textField).Text.Length <= 0)) break;
                     {
                         e.Handled = false;
                         /* Text number must be between 0 and 4*/
@@ -46,13 +47,9 @@ namespace Sellera.Helpers
                     }
                     else
                     {
-                        // A '0' typed into a non-empty field appends "0" to the local text, so
-                        // "12" becomes "120".
-                        if (!e.Handled)
-                        {
-                            /* Handled event is false 12 -> 120*/
-                            text += "0";
-                        }
+                        // A '0' typed into a non-empty field is refused like any other second
+                        // digit, so the field keeps its single digit.
+                        e.Handled = true;
                     }
 
                     break;
@@ -92,16 +89,17 @@ namespace Sellera.Helpers
         }
 
         /// <summary>
-        /// Builds a time field one digit at a time for the given token. MultipleFieldValidation
-        /// runs first and may already have appended the key and toggled e.Handled. The token cases
-        /// below then toggle it again, so the outcome depends on both steps.
+        /// Builds a time field one digit at a time for the given token. Control keys such as
+        /// Backspace are left to the control. MultipleFieldValidation runs first, writes an
+        /// accepted digit to Text itself and sets e.Handled, so the control never inserts the key
+        /// again; the token cases below only refuse more.
         /// </summary>
         public static void Macro_KeyPress(object sender, KeyPressEventArgs e, TypeOfToken tokenType)
         {
             object textField = (object)(sender as TextBox) ?? sender as ControlOverrides.MetroTextBoxItalicPrompt;
 
             /* Null Pointer Exception Just In Case */
-            if (textField == null) return;
+            if (textField == null || char.IsControl(e.KeyChar)) return;
 
             // This snapshot is taken before MultipleFieldValidation writes Text, so the checks
             // below see the text as it was before this key.
@@ -126,10 +124,9 @@ namespace Sellera.Helpers
                                 break;
                             default:
                                 {
-                                    // Toggling rather than assigning inverts whatever
-                                    // MultipleFieldValidation decided, so a key it rejected is let
-                                    // through again here.
-                                    e.Handled = e.Handled != true;
+                                    // MultipleFieldValidation has already written or refused the
+                                    // key.
+                                    e.Handled = true;
                                 }
                                 break;
                         }
@@ -139,10 +136,11 @@ namespace Sellera.Helpers
                         switch (text)
                         {
                             // 51 is the code for '3', so after a leading "2", only the digits 0 to
-                            // 3 take the branch below.
+                            // 3 are kept; a higher one is taken back out of the text that
+                            // MultipleFieldValidation wrote.
                             case "2" when e.KeyChar > 51:
                                 {
-                                    e.Handled = e.Handled != true;
+                                    ((Control)textField).Text = text;
                                 }
                                 break;
                             case "2":
@@ -162,18 +160,18 @@ namespace Sellera.Helpers
 
                     if (text.Length == 0)
                     {
-                        e.Handled = e.Handled != true;
+                        e.Handled = true;
                     }
                     else
                     {
                         switch (text)
                         {
-                            // 57 and 48 are the codes for '9' and '0'. Any non-digit after "5" has
-                            // its e.Handled flag toggled.
+                            // 57 and 48 are the codes for '9' and '0'. Any non-digit after "5" is
+                            // refused.
                             case "5" when e.KeyChar > 57:
                             case "5" when e.KeyChar < 48:
                                 {
-                                    e.Handled = e.Handled != true;
+                                    e.Handled = true;
                                 }
                                 break;
                             case "5":
@@ -193,7 +191,7 @@ namespace Sellera.Helpers
 
                     if (text.Length == 0)
                     {
-                        e.Handled = e.Handled != true;
+                        e.Handled = true;
                     }
                     else
                     {
@@ -202,7 +200,7 @@ namespace Sellera.Helpers
                             case "5" when e.KeyChar > 57:
                             case "5" when e.KeyChar < 48:
                                 {
-                                    e.Handled = e.Handled != true;
+                                    e.Handled = true;
                                 }
                                 break;
                             case "5":
@@ -226,7 +224,7 @@ namespace Sellera.Helpers
                     {
                         case "9" when e.KeyChar > 57 || e.KeyChar < 48:
                             {
-                                e.Handled = e.Handled != true;
+                                e.Handled = true;
                             }
                             break;
                         case "9":
@@ -246,18 +244,19 @@ namespace Sellera.Helpers
         }
 
         /// <summary>
-        /// Digits are the codes 48 to 57 ('0' to '9'). For any other key, e.Handled is toggled, not
-        /// set, so a flag that is already true becomes false again.
+        /// Digits are the codes 48 to 57 ('0' to '9'). For any other key but a control key such as
+        /// Backspace, e.Handled is toggled, not set, so a flag that is already true becomes false
+        /// again.
         /// </summary>
         public static void SingleFieldValidation(ref object textField, ref KeyPressEventArgs e)
         {
-            if (e.KeyChar < 48 || e.KeyChar > 57) e.Handled = e.Handled != true;
+            if (!char.IsControl(e.KeyChar) && (e.KeyChar < 48 || e.KeyChar > 57)) e.Handled = e.Handled != true;
         }
 
         /// <summary>
-        /// Caps the field at two characters and refuses a leading '0'. An accepted key is written
-        /// straight into Text, and e.Handled is left false. So unless a caller flips it, the
-        /// control also inserts the key and the character appears twice.
+        /// Caps the field at two digits and refuses a leading '0' and any other key. An accepted
+        /// digit is written straight into Text, and e.Handled is always set at the end, so the
+        /// control never inserts the key a second time.
         /// </summary>
         public static void MultipleFieldValidation(ref object textField, ref KeyPressEventArgs e)
         {
@@ -272,7 +271,7 @@ namespace Sellera.Helpers
                 }
                 else
                 {
-                    if (e.Handled != true)
+                    if (e.Handled != true && e.KeyChar >= 48 && e.KeyChar <= 57)
                     {
                         /* If  e.Handled not true AND textbox value is not 0 than add e.KeyChar on right side of the textField Text */
                         text += e.KeyChar;
@@ -281,12 +280,12 @@ namespace Sellera.Helpers
             }
             else
             {
-                // A third key toggles e.Handled, so it is rejected only if the flag was false on
-                // entry.
+                // A third key is refused.
                 e.Handled = e.Handled != true;
             }
 
             ((Control)textField).Text = text;
+            e.Handled = true;
         }
     }
 }

@@ -277,6 +277,22 @@ namespace Sellera.Tests
         }
 
         [Fact]
+        public void TimeAndPriorityFieldsTakeEachAllowedDigitOnce()
+        {
+            void Time(TypeOfToken token, string keys, string expected) =>
+                Assert.Equal(expected, Typed((sender, e) => KeyPressHandlers.Macro_KeyPress(sender, e, token), keys));
+
+            Time(TypeOfToken.Hours, "2", "2");
+            Time(TypeOfToken.Hours, "17", "17");
+            Time(TypeOfToken.Hours, "25", "2");
+            Time(TypeOfToken.Minutes, "59", "59");
+            Time(TypeOfToken.Seconds, "a1\b", "");
+            Time(TypeOfToken.MicroSeconds, "934", "93");
+            Assert.Equal("1", Typed(KeyPressHandlers.Priority_KeyPress, "140"));
+            Assert.Equal("", Typed(KeyPressHandlers.Priority_KeyPress, "3\b"));
+        }
+
+        [Fact]
         public void TerminalSendsAsTypedShowsRepliesAndRecallsCommands()
         {
             window.Online();
@@ -307,6 +323,23 @@ namespace Sellera.Tests
             ProgramWindow.WaitFor(() => terminal.ContainsFocus);
             Assert.Single(Application.OpenForms.OfType<Sellera.Forms.TerminalForm>());
             window.Ui(() => { terminal.Close(); return true; });
+        }
+
+        /// <summary>
+        /// Types keys into a new text box through a KeyPress handler; a key the handler leaves
+        /// unhandled is inserted, or deletes the last character for Backspace, as the box does.
+        /// </summary>
+        private static string Typed(Action<object, KeyPressEventArgs> handler, string keys)
+        {
+            var box = new TextBox();
+            foreach (var key in keys)
+            {
+                var press = new KeyPressEventArgs(key);
+                handler(box, press);
+                if (!press.Handled)
+                    box.Text = key == '\b' ? box.Text.Substring(0, box.Text.Length - 1) : box.Text + key;
+            }
+            return box.Text;
         }
 
         private Form OpenMacroWizard(MacroControl row)
