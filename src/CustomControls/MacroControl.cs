@@ -59,10 +59,11 @@ namespace Sellera.CustomControls
 
         public void SetMacro(string data)
         {
-            // Expects data shaped like "prefix. KEY=\"k\"#MACRO=\"m\"": text after the first '.',
-            // split at '#'. Without a '.' or a '#', the indexing throws IndexOutOfRangeException.
-            keyText.Text = data.Split('.')[1].Split('#')[0].Replace(" KEY=", string.Empty).Replace("\"", string.Empty);
-            macroText.Text = data.Split('.')[1].Split('#')[1].Replace("MACRO=", string.Empty).Replace("\"", string.Empty);
+            // Expects data shaped like "prefix. KEY=\"k\"#MACRO=\"m\"": all text after the first '.',
+            // which may hold more of them, split at '#'. Without a '.' or a '#', the indexing
+            // throws IndexOutOfRangeException.
+            keyText.Text = data.Split(new[] { '.' }, 2)[1].Split('#')[0].Replace(" KEY=", string.Empty).Replace("\"", string.Empty);
+            macroText.Text = data.Split(new[] { '.' }, 2)[1].Split('#')[1].Replace("MACRO=", string.Empty).Replace("\"", string.Empty);
         }
 
         public void UpdateCommandBox(string command)

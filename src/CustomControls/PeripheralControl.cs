@@ -174,19 +174,20 @@ namespace Sellera.CustomControls
             }
         }
 
-        private void Output1Toggle_CheckedChanged(object sender, EventArgs e)
+        private void Output1Toggle_Click(object sender, EventArgs e)
         {
-            // Switching on sends OUTTIME with DELAY and DURATION both "0". Switching off sends a
-            // plain OUTPUT ...=OFF. No reply callback is given, so the toggle keeps the operator's
-            // choice until the next GetOutputState.
+            // Only the operator's click switches the output: GetOutputState sets Checked too, and
+            // that must not send the state back. Switching on sends OUTTIME with DELAY and
+            // DURATION both "0". Switching off sends a plain OUTPUT ...=OFF. No reply callback is
+            // given, so the toggle keeps the operator's choice until the next GetOutputState.
             serialService.SendCommand(output1Toggle.Checked 
                 ? string.Format("OUTTIME {0}=ON DELAY ={1} DURATION={2}", peripheral.Outputs[0], "0", "0") 
                 : string.Format("OUTPUT {0}=OFF", peripheral.Outputs[0]), null, null, null, false);
         }
 
-        private void Output2Toggle_CheckedChanged(object sender, EventArgs e)
+        private void Output2Toggle_Click(object sender, EventArgs e)
         {
-            // This mirrors Output1Toggle_CheckedChanged for the second output name.
+            // This mirrors Output1Toggle_Click for the second output name.
             serialService.SendCommand(output2Toggle.Checked 
                 ? string.Format("OUTTIME {0}=ON DELAY ={1} DURATION={2}", peripheral.Outputs[1], "0", "0") 
                 : string.Format("OUTPUT {0}=OFF", peripheral.Outputs[1]), null, null, null, false);
@@ -399,7 +400,7 @@ namespace Sellera.CustomControls
             this.output2Toggle.Name = "output2Toggle";
             this.output2Toggle.Size = new System.Drawing.Size(60, 33);
             this.output2Toggle.TabIndex = 186;
-            this.output2Toggle.CheckedChanged += new System.EventHandler(this.Output2Toggle_CheckedChanged);
+            this.output2Toggle.Click += new System.EventHandler(this.Output2Toggle_Click);
             // 
             // output2Label
             // 
@@ -418,7 +419,7 @@ namespace Sellera.CustomControls
             this.output1Toggle.Name = "output1Toggle";
             this.output1Toggle.Size = new System.Drawing.Size(60, 33);
             this.output1Toggle.TabIndex = 184;
-            this.output1Toggle.CheckedChanged += new System.EventHandler(this.Output1Toggle_CheckedChanged);
+            this.output1Toggle.Click += new System.EventHandler(this.Output1Toggle_Click);
             // 
             // output1Label
             // 

@@ -332,9 +332,15 @@ namespace Sellera.CustomControls
 
         private void CopyButton_Click(object sender, EventArgs e)
         {
-            // CreateCommand can return an empty string, in which case an empty string is passed to
-            // Clipboard.SetText.
-            Clipboard.SetText(CreateCommand().Replace("DISABLE_CHECK#", string.Empty).Replace("#ENABLE_CHECK", string.Empty));
+            // CreateCommand returns an empty string while the event or action is None; there is
+            // nothing to copy then, and Clipboard.SetText refuses an empty string.
+            var command = CreateCommand().Replace("DISABLE_CHECK#", string.Empty).Replace("#ENABLE_CHECK", string.Empty);
+            if (string.IsNullOrEmpty(command))
+            {
+                return;
+            }
+
+            Clipboard.SetText(command);
             MessageBox.Show("Command copied to clipboard.", "Done", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

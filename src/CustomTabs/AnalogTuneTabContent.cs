@@ -85,7 +85,7 @@ namespace Sellera.CustomTabs
 
         /// <summary>
         /// Reads TUNING elements after the first TUNINGS element, skipping empty ones; nothing is
-        /// applied when TUNINGS is absent.
+        /// applied when TUNINGS is absent or holds none.
         /// </summary>
         public void ReadTuningsFromFile(XmlTextReader reader)
         {
@@ -94,7 +94,9 @@ namespace Sellera.CustomTabs
                 return;
             }
             var tunings = new List<string>();
-            while (reader.ReadToFollowing("TUNING"))
+            // An element read to its end leaves the reader on the next one, which may already be
+            // a TUNING when no whitespace stands between them.
+            while (reader.IsStartElement("TUNING") || reader.ReadToFollowing("TUNING"))
             {
                 var tune = reader.ReadElementContentAsString();
                 if (!string.IsNullOrEmpty(tune))
@@ -102,7 +104,10 @@ namespace Sellera.CustomTabs
                     tunings.Add(tune);
                 }
             }
-            SetTunings(tunings.ToArray());
+            if (tunings.Any())
+            {
+                SetTunings(tunings.ToArray());
+            }
         }
 
         public void SaveToFile(XmlWriter writer)
@@ -142,6 +147,7 @@ namespace Sellera.CustomTabs
                 if (control is PeripheralAnalogTune)
                 {
                     analogPortsPanel.Controls.Remove(control);
+                    control.Dispose();
                 }
             }
             foreach (var peripheral in SelleraModel.Instance.Peripherals)

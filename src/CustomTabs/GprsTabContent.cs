@@ -88,19 +88,20 @@ namespace Sellera.CustomTabs
 
             var settingsCommand = data.Split('\n');
             // The reply is read by position: line 0 is the PIN, line 1 the supervisor, and so on
-            // up to line 11 for roaming. Each line is expected as "key=value". A reply with fewer
-            // than 12 lines, or a line without '=', throws here before the model is touched.
+            // up to line 11 for roaming. Each line is expected as "key=value"; the APN and server
+            // texts keep any '=' of their own. A reply with fewer than 12 lines, or a line without
+            // '=', throws here before the model is touched.
             var pin = settingsCommand[0].Split('=')[1];
             var supervisor = settingsCommand[1].Split('=')[1];
             // The third line carries the APN name itself. The device reports "-" there when GPRS
             // is off, so any other value, including an empty one, counts as enabled.
             var isGprsEnabled = !settingsCommand[2].Split('=')[1].Equals("-");
-            var apnUser = settingsCommand[3].Split('=')[1];
-            var apnPassword = settingsCommand[4].Split('=')[1];
-            var url1 = settingsCommand[5].Split('=')[1];
+            var apnUser = settingsCommand[3].Split(new[] { '=' }, 2)[1];
+            var apnPassword = settingsCommand[4].Split(new[] { '=' }, 2)[1];
+            var url1 = settingsCommand[5].Split(new[] { '=' }, 2)[1];
             var port1 = settingsCommand[6].Split('=')[1];
             var alive1 = settingsCommand[7].Split('=')[1];
-            var url2 = settingsCommand[8].Split('=')[1];
+            var url2 = settingsCommand[8].Split(new[] { '=' }, 2)[1];
             var port2 = settingsCommand[9].Split('=')[1];
             var alive2 = settingsCommand[10].Split('=')[1];
             // Only "0" means roaming off; any other value turns it on.
@@ -124,7 +125,7 @@ namespace Sellera.CustomTabs
 
             // The APN name is only kept when GPRS is on, so the "-" marker never reaches the APN
             // name field.
-            settings.ApnName = settings.GprsEnabled ? settingsCommand[2].Split('=')[1] : string.Empty;
+            settings.ApnName = settings.GprsEnabled ? settingsCommand[2].Split(new[] { '=' }, 2)[1] : string.Empty;
             SelleraModel.Instance.Settings = settings;
             UpdateForm();
         }

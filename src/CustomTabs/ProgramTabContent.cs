@@ -161,11 +161,12 @@ namespace Sellera.CustomTabs
 						break;
 					default:
 						programData.EventType = ProgramEvent.Empty;
+						actionIndex = 0;
 						break;
 				}
 
-				// actionIndex is still 0 when the event type is unrecognized, so parts[0], the
-				// program number, is matched here and the action becomes Empty.
+				// actionIndex is 0 when the event type is unrecognized, so parts[0], the program
+				// number, is matched here and the action becomes Empty.
 				switch (parts[actionIndex])
 				{
 					case "ACT_OUT":

@@ -248,7 +248,7 @@ namespace Sellera.CustomTabs
             this.output2Toggle.Name = "output2Toggle";
             this.output2Toggle.Size = new System.Drawing.Size(60, 33);
             this.output2Toggle.TabIndex = 214;
-            this.output2Toggle.CheckedChanged += new System.EventHandler(this.Output2Toggle_CheckedChanged);
+            this.output2Toggle.Click += new System.EventHandler(this.Output2Toggle_Click);
             // 
             // output2Label
             // 
@@ -266,7 +266,7 @@ namespace Sellera.CustomTabs
             this.output1Toggle.Name = "output1Toggle";
             this.output1Toggle.Size = new System.Drawing.Size(60, 33);
             this.output1Toggle.TabIndex = 212;
-            this.output1Toggle.CheckedChanged += new System.EventHandler(this.Output1Toggle_CheckedChanged);
+            this.output1Toggle.Click += new System.EventHandler(this.Output1Toggle_Click);
             // 
             // output1Label
             // 

@@ -15,6 +15,8 @@ namespace Sellera.CustomTabs
 
         private bool tabVisible;
 
+        private int inputListenerRuns;
+
         public TestingTabContent(ISerialService serialService)
         {
             InitializeComponent();
@@ -52,7 +54,10 @@ namespace Sellera.CustomTabs
             // Controls directly would change the collection during the loop.
             foreach (Control c in peripheralPanel.Controls.Cast<Control>().ToList())
                 if (c is CustomControls.PeripheralControl)
+                {
                     peripheralPanel.Controls.Remove(c);
+                    c.Dispose();
+                }
 
             foreach (var peripheral in SelleraModel.Instance.Peripherals)
                 peripheralPanel.Controls.Add(new CustomControls.PeripheralControl(serialService, peripheral));
@@ -76,14 +81,17 @@ namespace Sellera.CustomTabs
 
         private void InputListener()
         {
+            var run = ++inputListenerRuns;
             Task.Run(async () =>
             {
                 // The loop reads tabVisible on each pass, so hiding the tab ends polling within
-                // about one second; showing it again starts a new loop.
-                while (tabVisible)
+                // about one second; showing it again starts a new loop, which also ends an older
+                // one that never saw the tab hidden.
+                while (tabVisible && run == inputListenerRuns)
                 {
+                    // The panel's controls are read on the UI thread, which also rebuilds them.
                     if (serialService.ConnectedToDevice)
-                        GetInputState();
+                        MainThread.BeginInvokeOnMainThread(GetInputState);
 
                     // Wait one second between polls; the first poll is sent immediately when the
                     // tab becomes visible.
@@ -137,10 +145,10 @@ namespace Sellera.CustomTabs
                 MessageBox.Show("Something went wrong. Please try again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        private void Output1Toggle_CheckedChanged(object sender, EventArgs e)
+        private void Output1Toggle_Click(object sender, EventArgs e)
         {
-            // Reset() clears the toggles after a disconnect, which raises CheckedChanged; this
-            // guard keeps those changes from sending commands.
+            // Only the operator's click switches the output, not the device's state shown by
+            // OnGetOutputsReceived or cleared by Reset(); without a device nothing is sent.
             if (!serialService.ConnectedToDevice)
                 return;
 
@@ -150,7 +158,7 @@ namespace Sellera.CustomTabs
             serialService.SendCommand(command, () => Utilities.HandleResponse(OnManualDataReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
         }
 
-        private void Output2Toggle_CheckedChanged(object sender, EventArgs e)
+        private void Output2Toggle_Click(object sender, EventArgs e)
         {
             if (!serialService.ConnectedToDevice)
                 return;

@@ -59,6 +59,9 @@ namespace Sellera.Tests
             {
                 row.eventList.SelectedIndex.ToString(), row.actionList.SelectedIndex.ToString(), row.eventTel.Text, row.notifyTelAction.Text
             }));
+
+            window.Ui(() => { window.Find<Button>(row, "copyButton").PerformClick(); return true; });
+            Assert.StartsWith("PROGRAM SET 1 EV_RING", window.Ui(Clipboard.GetText));
         }
 
         [Fact]
@@ -198,29 +201,46 @@ namespace Sellera.Tests
         public void TestingTabFollowsTheDeviceWhileShown()
         {
             window.Online();
-            Assert.Equal("OK\r\n", window.Send("OUTPUT 1=OFF"));
-            window.SelectTab("Testing");
+            foreach (var command in new[] { "OUTPUT 1=OFF", "OUTPUT 2=ON", "OUTPUT 102=ON" })
+                Assert.Equal("OK\r\n", window.Send(command));
+            // Switched off again behind the reads that showing the tab sends: the toggles show the
+            // outputs on, and that must not switch them on again.
+            window.Ui(() =>
+            {
+                window.SelectTab("Testing");
+                window.SerialService.SendCommand("OUTPUT 2=OFF");
+                window.SerialService.SendCommand("OUTPUT 102=OFF");
+                return true;
+            });
             var testing = window.Find<Control>("TestingTabContent");
             var peripheral = window.Ui(() => window.Find<Control>(testing, "peripheralPanel").Controls.OfType<PeripheralControl>().OrderBy(row => row.Top).First());
             bool Checked(Control parent, string name) => window.Find<CheckBox>(parent, name).Checked;
             string Analog() => window.Find<Label>(peripheral, "analog1ValueLabel").Text;
 
+            ProgramWindow.WaitFor(() => Checked(testing, "output2Toggle") && Checked(peripheral, "output2Toggle"));
+            Assert.Equal("OUTPUT 2=OFF\r\nOUTPUT 102=OFF\r\n", window.Send("GETOUTPUT 2 102"));
             ProgramWindow.WaitFor(() => Checked(testing, "input2Toggle") && Checked(peripheral, "input2Toggle"));
             Assert.False(window.Ui(() => Checked(testing, "input1Toggle") || Checked(peripheral, "input1Toggle")));
             var value = ProgramWindow.WaitFor(() => Analog() == "1024" ? null : Analog());
             ProgramWindow.WaitFor(() => Analog() != value);
 
             // Commands run in order, so each reply below comes after the toggle's own command.
-            window.Ui(() => window.Find<CheckBox>(testing, "output1Toggle").Checked = true);
+            window.Click(window.Find<CheckBox>(testing, "output1Toggle"));
             Assert.Equal("OUTPUT 1=ON\r\n", window.Send("GETOUTPUT 1"));
-            window.Ui(() => window.Find<CheckBox>(testing, "output1Toggle").Checked = false);
+            window.Click(window.Find<CheckBox>(testing, "output1Toggle"));
             Assert.Equal("OUTPUT 1=OFF\r\n", window.Send("GETOUTPUT 1"));
 
             window.SelectTab("Program");
             Thread.Sleep(2000);
+            // Commands run in order, so the reads sent before the tab was hidden are answered now.
+            window.Send("VERSION");
             value = window.Ui(Analog);
             Thread.Sleep(3000);
             Assert.Equal(value, window.Ui(Analog));
+
+            // Reading the peripherals again builds new rows, and the old ones are let go.
+            window.Click("peripheralButton");
+            ProgramWindow.WaitFor(() => peripheral.IsDisposed);
         }
 
         [Fact]

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Xml;
 using Xunit;
 
 namespace Sellera.Tests
@@ -23,13 +25,14 @@ namespace Sellera.Tests
 
             var rows = window.Ui(() =>
             {
-                window.Programs.OnReadProgramListReceived("29 FREE\r\n" +
+                window.Programs.OnReadProgramListReceived("28 FREE\r\n" +
                     "1. EV_INPUT 101=HL ACT_OUT 1=ON DELAY=0 DURATION=500 NOTIFY=NONE\r\n" +
                     "2. EV_INPUT_DELAY 102=ON DURATION=10 REPEAT=2 ACT_OUT 2=TOGGLE DELAY=5 DURATION=0 NOTIFY=RING NUM=6900000001\r\n" +
                     "4. EV_RING NUM=6900000003 ACT_NOTIFY TYPE=RING  NUM=6900000004\r\n" +
                     "3. EV_ANALOG 101>25.5 HST=1 ACT_NOTIFY TYPE=DOUBLE_RING  NUM=6900000005\r\n" +
                     "5. EV_ANALOG_DELAY 201<3 DURATION=10 REPEAT=1 HST=2 ACT_OUT 101=OFF DELAY=1 DURATION=2 NOTIFY=DOUBLE_RING NUM=6900000006\r\n" +
-                    "6. EV_RTC TYPE=ONCE TIME=07:15 DATE=24/12/26 DAYS=_______ ACT_NOTIFY TYPE=SMS  NUM=6900000007  TEXT=Good big morning\r\n");
+                    "6. EV_RTC TYPE=ONCE TIME=07:15 DATE=24/12/26 DAYS=_______ ACT_NOTIFY TYPE=SMS  NUM=6900000007  TEXT=Good big morning\r\n" +
+                    "7. \r\n");
                 return window.Programs.ProgramControls.Take(7).Select(row =>
                 {
                     switch (row.eventList.SelectedIndex)
@@ -70,11 +73,11 @@ namespace Sellera.Tests
             window.Ui(() =>
             {
                 window.Macros.MacroControls[1].keyText.Text = "left over";
-                window.Macros.OnGetMacroReceived("23 FREE\r\n25. KEY=\"4321\" MACRO=\"GETANALOG 101\"\r\n3. KEY=\"1234\" MACRO=\"OUTPUT 1=ON|GETINPUT 1\"\r\n");
+                window.Macros.OnGetMacroReceived("23 FREE\r\n25. KEY=\"4321\" MACRO=\"SETTIME TIME=08.30.00\"\r\n3. KEY=\"1234\" MACRO=\"OUTPUT 1=ON|GETINPUT 1\"\r\n");
                 return true;
             });
 
-            Assert.Equal(new[] { "|", "|", "1234|OUTPUT 1=ON|GETINPUT 1", "4321|GETANALOG 101" },
+            Assert.Equal(new[] { "|", "|", "1234|OUTPUT 1=ON|GETINPUT 1", "4321|SETTIME TIME=08.30.00" },
                 window.Ui(() => new[] { 0, 1, 2, 24 }.Select(i => window.Macros.MacroControls[i])
                     .Select(row => row.keyText.Text + "|" + row.macroText.Text).ToArray()));
         }
@@ -119,6 +122,23 @@ namespace Sellera.Tests
                 "2.000000 1.000000 Custom 0.113100 -154.898000 PTC 1000",
                 "0.500000 -3.000000 Custom 2.000000 1.000000 Custom"
             }, tunings);
+        }
+
+        [Fact]
+        public void TuneFileReadsTuningsWithoutWhitespaceBetweenThem()
+        {
+            window.Online();
+
+            var gains = window.Ui(() =>
+            {
+                window.Find<Sellera.CustomTabs.AnalogTuneTabContent>("AnalogTuneTabContent").ReadTuningsFromFile(new XmlTextReader(new StringReader(
+                    "<TUNINGS><TUNING>000 GAIN=1.000000 OFFSET=0.000000</TUNING><TUNING>101 GAIN=5.000000 OFFSET=0.000000</TUNING>" +
+                    "<TUNING>102 GAIN=6.000000 OFFSET=0.000000</TUNING></TUNINGS>")));
+                var row = window.TuneRows()[0];
+                return row.gainTextBox1.Text + " " + row.gainTextBox2.Text;
+            });
+
+            Assert.Equal("5.000000 6.000000", gains);
         }
 
         private static string Action(Sellera.CustomControls.ProgramControl row)

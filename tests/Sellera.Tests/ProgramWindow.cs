@@ -92,6 +92,12 @@ namespace Sellera.Tests
         public void Press(Control control, Keys keys) => Ui(() => typeof(Control)
             .GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(keys) }));
 
+        /// <summary>
+        /// Clicks a control as the mouse does, such as a toggle, which has no PerformClick.
+        /// </summary>
+        public void Click(Control control) => Ui(() => typeof(Control)
+            .GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty }));
+
         public ProgramTabContent Programs => Find<ProgramTabContent>("ProgramTabContent");
 
         public MacrosTabContent Macros => Find<MacrosTabContent>("MacrosTabContent");
