@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Media;
@@ -348,7 +349,8 @@ namespace Sellera.Forms
             }
 
             var hasNewFeaturesSupport = false;
-            if (double.TryParse(version, out var intVersion))
+            // The version is read off the device with a '.', whatever the culture.
+            if (double.TryParse(version, NumberStyles.Float, CultureInfo.InvariantCulture, out var intVersion))
             {
                 hasNewFeaturesSupport = intVersion >= SupervisorAndSignalMinimumVersion;
             }
@@ -692,7 +694,7 @@ namespace Sellera.Forms
                 }
 
                 signalTrackingRunning = false;
-                signalImage.BackgroundImage = Resources.ic_no_signal;
+                MainThread.BeginInvokeOnMainThread(() => { signalImage.BackgroundImage = Resources.ic_no_signal; });
             });
         }
 

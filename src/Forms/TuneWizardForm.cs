@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Sellera.CustomControls;
@@ -94,27 +95,28 @@ namespace Sellera.Forms
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            // Unparseable input returns without closing the wizard. Parsing follows the current
-            // culture, as does ToString below.
-            if (!double.TryParse(analogValue1.Text, out double analogA))
+            // Unparseable input returns without closing the wizard. The device's readings, the
+            // values typed (digits, '.' and '-' only) and the tune sent back all write decimals
+            // with a '.' in any culture, so parsing and ToString below use the invariant one.
+            if (!double.TryParse(analogValue1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double analogA))
             {
                 // NAN
                 return;
             }
 
-            if (!double.TryParse(analogValue2.Text, out double analogB))
+            if (!double.TryParse(analogValue2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double analogB))
             {
                 // NAN
                 return;
             }
 
-            if (!double.TryParse(value1TextBox.Text, out double expectedA))
+            if (!double.TryParse(value1TextBox.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double expectedA))
             {
                 // NAN
                 return;
             }
 
-            if (!double.TryParse(value2TextBox.Text, out double expectedB))
+            if (!double.TryParse(value2TextBox.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double expectedB))
             {
                 // NAN
                 return;
@@ -125,7 +127,7 @@ namespace Sellera.Forms
             if (analogA == analogB)
             {
                 // Values cannot be the same
-                MessageBox.Show("Analog values must not be the same.", "Failure", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                MessageBox.Show("Analog values must not be the same.", "Failure", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
@@ -133,7 +135,7 @@ namespace Sellera.Forms
                 // expected 0 and 10 give gain 0.025 and offset -2.5, rounded to 4 decimals.
                 double gain = Math.Round(Utilities.Slope(analogA, analogB, expectedA, expectedB), 4);
                 double offset = Math.Round(Utilities.Intercept(analogA, analogB, expectedA, expectedB), 4);
-                parentControl.SetAnalogTune(analogPort, gain.ToString(), offset.ToString());
+                parentControl.SetAnalogTune(analogPort, gain.ToString(CultureInfo.InvariantCulture), offset.ToString(CultureInfo.InvariantCulture));
             }
 
             Close();

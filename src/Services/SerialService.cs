@@ -433,7 +433,7 @@ namespace Sellera.Services
                         }
 
                         // A ping took too long to respond. Connection is no longer valid.
-                        if (totalTime >= timeout)
+                        if (totalTime >= timeout && waitingForResponse)
                             if (isPingCommand)
                                 Disconnect();
 

@@ -85,8 +85,13 @@ namespace Sellera.Tests
             Assert.DoesNotContain("Testing", window.TabNames());
             Assert.DoesNotContain("Analog Tune", window.TabNames());
 
-            window.Online();
-            Assert.Equal("IR2 v4.6 (/dev/ttyUSB0)", window.Ui(() => DeviceButton.Text));
+            // Version 4.6 turns on the PIN box, in a culture that writes decimals with a comma too.
+            window.InCommaCulture(() =>
+            {
+                window.Online();
+                Assert.Equal("IR2 v4.6 (/dev/ttyUSB0)", window.Ui(() => DeviceButton.Text));
+                Assert.True(window.Ui(() => window.Find<TextBox>("pinTextBox").Enabled));
+            });
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -264,29 +265,34 @@ namespace Sellera.Tests
             Assert.Equal("OK\r\n", window.Send("TUNE 101 GAIN=2 OFFSET=3"));
             window.SelectTab("Analog Tune");
             var row = window.TuneRows()[0];
+            double Number(string text) => double.Parse(text, CultureInfo.InvariantCulture);
 
-            window.Ui(() => { window.Find<Button>(row, "calculateTile1").PerformClick(); return true; });
-            var wizard = window.Window("Wizard for Tune 101");
-            Assert.Contains("\r\n101 GAIN=1.000000 OFFSET=0.000000\r\n", window.Send("GETTUNE"));
-            string Reading(string name) => window.Find<Label>(wizard, name).Text;
-            var live = ProgramWindow.WaitFor(() => Reading("analogValue1") == "0" ? null : Reading("analogValue1"));
-            ProgramWindow.WaitFor(() => Reading("analogValue1") != live);
-            var a = window.Ui(() =>
+            // The device's numbers and the tune written back keep their '.' in any culture.
+            window.InCommaCulture(() =>
             {
-                window.Find<Button>(wizard, "done1Button").PerformClick();
-                return double.Parse(Reading("analogValue1"));
-            });
-            ProgramWindow.WaitFor(() => Reading("analogValue2") != "0" && double.Parse(Reading("analogValue2")) != a);
-            var b = window.Ui(() =>
-            {
-                window.Find<TextBox>(wizard, "value2TextBox").Text = "10";
-                window.Find<Button>(wizard, "done2Button").PerformClick();
-                return double.Parse(Reading("analogValue2"));
-            });
-            window.Answer(wizard.Text, "OK");
+                window.Ui(() => { window.Find<Button>(row, "calculateTile1").PerformClick(); return true; });
+                var wizard = window.Window("Wizard for Tune 101");
+                Assert.Contains("\r\n101 GAIN=1.000000 OFFSET=0.000000\r\n", window.Send("GETTUNE"));
+                string Reading(string name) => window.Find<Label>(wizard, name).Text;
+                var live = ProgramWindow.WaitFor(() => Reading("analogValue1") == "0" ? null : Reading("analogValue1"));
+                ProgramWindow.WaitFor(() => Reading("analogValue1") != live);
+                var a = window.Ui(() =>
+                {
+                    window.Find<Button>(wizard, "done1Button").PerformClick();
+                    return Number(Reading("analogValue1"));
+                });
+                ProgramWindow.WaitFor(() => Reading("analogValue2") != "0" && Number(Reading("analogValue2")) != a);
+                var b = window.Ui(() =>
+                {
+                    window.Find<TextBox>(wizard, "value2TextBox").Text = "10";
+                    window.Find<Button>(wizard, "done2Button").PerformClick();
+                    return Number(Reading("analogValue2"));
+                });
+                window.Answer(wizard.Text, "OK");
 
-            Assert.Equal(10 / (b - a), window.Ui(() => double.Parse(row.gainTextBox1.Text)), 4);
-            Assert.Equal(-10 * a / (b - a), window.Ui(() => double.Parse(row.offsetTextBox1.Text)), 0.02);
+                Assert.Equal(10 / (b - a), window.Ui(() => Number(row.gainTextBox1.Text)), 4);
+                Assert.Equal(-10 * a / (b - a), window.Ui(() => Number(row.offsetTextBox1.Text)), 0.02);
+            });
         }
 
         [Fact]

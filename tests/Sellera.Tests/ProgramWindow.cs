@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -72,6 +73,26 @@ namespace Sellera.Tests
         /// Runs code on the UI thread without waiting for it, as a click that opens a modal box.
         /// </summary>
         public void Later(Action code) => MainForm.BeginInvoke(code);
+
+        /// <summary>
+        /// Runs a step with the program's threads in a culture that writes decimals with a comma,
+        /// as a user's may be. Code run on the UI thread takes the culture of the thread that
+        /// hands it over.
+        /// </summary>
+        public void InCommaCulture(Action step)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                step();
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
 
         /// <summary>
         /// A control of the main window by its designer name.
