@@ -32,12 +32,13 @@ namespace Sellera.Helpers
         }
 
         /// <summary>
-        /// The cast assumes the wheel event is raised with HandledMouseEventArgs; marking it
-        /// handled stops scrolling from changing the value.
+        /// Where the wheel event is raised with HandledMouseEventArgs, marking it handled stops
+        /// scrolling from changing the value; Mono raises plain MouseEventArgs, which are left be.
         /// </summary>
         public static void DoNothing_MouseWheel(object sender, EventArgs e)
         {
-            ((HandledMouseEventArgs) e).Handled = true;
+            if (e is HandledMouseEventArgs wheel)
+                wheel.Handled = true;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Sellera.CustomControls;
@@ -54,6 +55,10 @@ namespace Sellera.Tests
             });
             window.ClickAndAnswer(row, "copyButton", "Done");
             Assert.Equal("PROGRAM SET 1 EV_RING NUM=6900000003 ACT_NOTIFY TYPE=DOUBLE_RING NUM=6900000004", window.Ui(Clipboard.GetText));
+
+            // The wheel over a list, which Mono raises with plain MouseEventArgs.
+            window.Ui(() => typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(row.eventList, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) }));
 
             window.Ui(() => { window.Find<Button>(row, "clearButton").PerformClick(); return true; });
             Assert.Equal(new[] { "0", "0", "", "" }, window.Ui(() => new[]
