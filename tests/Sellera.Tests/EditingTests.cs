@@ -66,6 +66,7 @@ namespace Sellera.Tests
                 row.eventList.SelectedIndex.ToString(), row.actionList.SelectedIndex.ToString(), row.eventTel.Text, row.notifyTelAction.Text
             }));
 
+            // A row left at None has nothing to copy, and the clipboard keeps what it held.
             window.Ui(() => { window.Find<Button>(row, "copyButton").PerformClick(); return true; });
             Assert.StartsWith("PROGRAM SET 1 EV_RING", window.Ui(Clipboard.GetText));
         }
