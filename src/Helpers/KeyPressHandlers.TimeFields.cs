@@ -31,7 +31,7 @@ namespace Sellera.Helpers
                 case '4':
                     // The key '4' only counts while the field is empty. Otherwise it is refused
                     // like any other second digit.
-                    if (!(((Control)textField).Text.Length <= 0)) break;
+                    if (((Control)textField).Text.Length > 0) break;
                     {
                         e.Handled = false;
                         /* Text number must be between 0 and 4*/
@@ -135,10 +135,9 @@ namespace Sellera.Helpers
                     {
                         switch (text)
                         {
-                            // 51 is the code for '3', so after a leading "2", only the digits 0 to
-                            // 3 are kept; a higher one is taken back out of the text that
-                            // MultipleFieldValidation wrote.
-                            case "2" when e.KeyChar > 51:
+                            // After a leading "2", only the digits 0 to 3 are kept; a higher one is
+                            // taken back out of the text that MultipleFieldValidation wrote.
+                            case "2" when e.KeyChar > '3':
                                 {
                                     ((Control)textField).Text = text;
                                 }
@@ -166,10 +165,9 @@ namespace Sellera.Helpers
                     {
                         switch (text)
                         {
-                            // 57 and 48 are the codes for '9' and '0'. Any non-digit after "5" is
-                            // refused.
-                            case "5" when e.KeyChar > 57:
-                            case "5" when e.KeyChar < 48:
+                            // Any non-digit after "5" is refused.
+                            case "5" when e.KeyChar > '9':
+                            case "5" when e.KeyChar < '0':
                                 {
                                     e.Handled = true;
                                 }
@@ -197,8 +195,8 @@ namespace Sellera.Helpers
                     {
                         switch (text)
                         {
-                            case "5" when e.KeyChar > 57:
-                            case "5" when e.KeyChar < 48:
+                            case "5" when e.KeyChar > '9':
+                            case "5" when e.KeyChar < '0':
                                 {
                                     e.Handled = true;
                                 }
@@ -222,7 +220,7 @@ namespace Sellera.Helpers
                     // key's fate is set only by MultipleFieldValidation.
                     switch (text)
                     {
-                        case "9" when e.KeyChar > 57 || e.KeyChar < 48:
+                        case "9" when e.KeyChar > '9' || e.KeyChar < '0':
                             {
                                 e.Handled = true;
                             }
@@ -244,13 +242,12 @@ namespace Sellera.Helpers
         }
 
         /// <summary>
-        /// Digits are the codes 48 to 57 ('0' to '9'). For any other key but a control key such as
-        /// Backspace, e.Handled is toggled, not set, so a flag that is already true becomes false
-        /// again.
+        /// For any key but a digit or a control key such as Backspace, e.Handled is toggled, not
+        /// set, so a flag that is already true becomes false again.
         /// </summary>
         public static void SingleFieldValidation(ref object textField, ref KeyPressEventArgs e)
         {
-            if (!char.IsControl(e.KeyChar) && (e.KeyChar < 48 || e.KeyChar > 57)) e.Handled = e.Handled != true;
+            if (!char.IsControl(e.KeyChar) && (e.KeyChar < '0' || e.KeyChar > '9')) e.Handled = !e.Handled;
         }
 
         /// <summary>
@@ -267,11 +264,11 @@ namespace Sellera.Helpers
                 if (text.Length == 0 && e.KeyChar == '0')
                 {
                     /* Set Handled to true if text lenght is 0 and keypress key is 0 */
-                    e.Handled = e.Handled != true;
+                    e.Handled = !e.Handled;
                 }
                 else
                 {
-                    if (e.Handled != true && e.KeyChar >= 48 && e.KeyChar <= 57)
+                    if (!e.Handled && e.KeyChar >= '0' && e.KeyChar <= '9')
                     {
                         /* If  e.Handled not true AND textbox value is not 0 than add e.KeyChar on right side of the textField Text */
                         text += e.KeyChar;
@@ -281,7 +278,7 @@ namespace Sellera.Helpers
             else
             {
                 // A third key is refused.
-                e.Handled = e.Handled != true;
+                e.Handled = !e.Handled;
             }
 
             ((Control)textField).Text = text;
