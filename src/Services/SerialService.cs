@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Microsoft.AppCenter.Crashes;
 
@@ -151,7 +152,7 @@ namespace Sellera.Services
             }
 
             // The UI might still hang when this method is disconnected, because of the synchronous part.
-            Task.Run((Func<Task>) AutoConnectWorker);
+            Task.Run(AutoConnectWorker);
         }
 
         /// <inheritdoc />
@@ -230,7 +231,7 @@ namespace Sellera.Services
                 }
             }
 
-            Task.Run((Func<Task>) WatchdogWorker); // Fire and forget.
+            Task.Run(WatchdogWorker); // Fire and forget.
         }
 
         /// <summary>
@@ -300,7 +301,7 @@ namespace Sellera.Services
             }
 
             // Ping without adding to the queue or doing any fancy business.
-            SendPing("VERSION", OnPingAnswered);
+            SendPing(Commands.GetVersion, OnPingAnswered);
         }
 
         /// <summary>
@@ -338,14 +339,14 @@ namespace Sellera.Services
                 // The loop ends by itself once Disconnect clears ConnectedToDevice.
                 while (ConnectedToDevice)
                 {
-                    SendPing("VERSION", OnPingAnswered);
+                    SendPing(Commands.GetVersion, OnPingAnswered);
 
                     // Time-control.
                     await Task.Delay(CommandPingDelay);
                 }
             }
 
-            Task.Run((Func<Task>) PingWorker); // Pings happen asynchronously from now on.
+            Task.Run(PingWorker); // Pings happen asynchronously from now on.
         }
 
         /// <summary>
@@ -357,7 +358,6 @@ namespace Sellera.Services
         {
             // Each DataReceived overwrites the last chunk; a reply split over two events reaches
             // the callback as separate pieces.
-            IncomingData = string.Empty;
             IncomingData = ((SerialPort) sender).ReadExisting();
 
             MainThread.BeginInvokeOnMainThread(() => { onReceivedAction?.Invoke(); });
@@ -378,8 +378,6 @@ namespace Sellera.Services
             // ResetQueueManagerLock.
             if (Interlocked.Exchange(ref queueManagerRunning, 1) == 1)
                 return;
-
-            var reentranceToken = Guid.NewGuid();
 
             async Task AsyncQueueManager()
             {
@@ -410,7 +408,7 @@ namespace Sellera.Services
                         if (task is null)
                             continue;
 
-                        task?.Invoke();
+                        task.Invoke();
 
                         var totalTime = 0;
 
@@ -461,7 +459,7 @@ namespace Sellera.Services
                 }
             }
 
-            Task.Run((Func<Task>) AsyncQueueManager); // Fire and forget. Reentrant with guards.
+            Task.Run(AsyncQueueManager); // Fire and forget. Reentrant with guards.
         }
 
         /// <summary>
