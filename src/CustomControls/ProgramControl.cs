@@ -52,20 +52,20 @@ namespace Sellera.CustomControls
         public MetroPanel eventBox;
         public MetroLabel eventLabel;
         public MetroComboBoxNoHover eventList;
-        public Sellera.ControlOverrides.MetroTextBoxItalicPrompt eventTel;
+        public MetroTextBoxItalicPrompt eventTel;
         public MetroLabel eventTelLabel;
         public MetroLabel hstLabel;
-        public Sellera.ControlOverrides.MetroTextBoxItalicPrompt hstValue;
+        public MetroTextBoxItalicPrompt hstValue;
         public MetroComboBoxNoHover notifyAction;
         public MetroLabel notifyActionLabel;
         public MetroPanel notifyPanel;
-        public Sellera.ControlOverrides.MetroTextBoxItalicPrompt notifyTelAction;
+        public MetroTextBoxItalicPrompt notifyTelAction;
         public MetroLabel notifyTelActionLabel;
         public MetroPanel outPanel;
         public MetroComboBoxNoHover outputAction;
         public MetroComboBoxNoHover outputActionNotify;
         public MetroLabel outputActionNotifyLabel;
-        public Sellera.ControlOverrides.MetroTextBoxItalicPrompt outputActionTel;
+        public MetroTextBoxItalicPrompt outputActionTel;
         public MetroLabel outputActionTelLabel;
         public MetroComboBoxNoHover outputActionToggle;
         public MetroLabel programLabel;
@@ -74,7 +74,7 @@ namespace Sellera.CustomControls
         public MetroLabel rtcTimeLabel;
         public MetroLabel rtcTypeLabel;
         public MetroLabel smsLabel;
-        public Sellera.ControlOverrides.MetroTextBoxItalicPrompt textAction;
+        public MetroTextBoxItalicPrompt textAction;
         public MetroLabel time24Label;
         private Button copyButton;
         private Button clearButton;
@@ -176,7 +176,7 @@ namespace Sellera.CustomControls
             {
                 // Only the save path supplies an error callback; a failed delete shows nothing to
                 // the user.
-                serialService.SendCommand(string.Format("PROGRAM DEL {0}", programNumber), null, null, null, false);
+                serialService.SendCommand(string.Format(Commands.DeleteProgram, programNumber));
             }
             else
             {
@@ -184,9 +184,7 @@ namespace Sellera.CustomControls
                     delegate
                     {
                         MessageBox.Show("There was an error during saving.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    },
-                    false
-                );
+                    });
             }
         }
 
@@ -230,18 +228,18 @@ namespace Sellera.CustomControls
                     analogRepeat.Text = data.AnalogRepeat;
                     hstValue.Text = data.AnalogHst;
                     break;
-                case Constants.ProgramEvent.Rtc:
+                case ProgramEvent.Rtc:
                     alarmType.SelectedIndex = Convert.ToInt32(data.RtcType);
                     switch (data.RtcType)
                     {
-                        case Constants.RtcEvent.Once:
+                        case RtcEvent.Once:
                             alarmTime.Text = data.RtcTime;
                             alarmDate.Text = data.RtcDate;
                             break;
-                        case Constants.RtcEvent.Daily:
+                        case RtcEvent.Daily:
                             alarmTime.Text = data.RtcTime;
                             break;
-                        case Constants.RtcEvent.OnDays:
+                        case RtcEvent.OnDays:
                             alarmTime.Text = data.RtcTime;
                             // Each of the seven positions in RtcDays is checked unless it holds
                             // "_". The string must be at least seven characters long, or Substring
@@ -272,9 +270,9 @@ namespace Sellera.CustomControls
                     break;
                 case ProgramAction.Notify:
                     actionList.SelectedIndex = 2;
-                    notifyAction.SelectedIndex = Convert.ToInt32(data.NotType);
-                    notifyTelAction.Text = data.NotNumber;
-                    textAction.Text = data.NotText;
+                    notifyAction.SelectedIndex = Convert.ToInt32(data.NotifyActionType);
+                    notifyTelAction.Text = data.NotifyActionNumber;
+                    textAction.Text = data.NotifyActionText;
                     break;
                 default:
                     actionList.SelectedIndex = 0;
@@ -474,7 +472,7 @@ namespace Sellera.CustomControls
             // wrapped in DISABLE_CHECK# and #ENABLE_CHECK markers, which CopyButton_Click strips
             // before copying.
             return string.IsNullOrEmpty(resultEvent) || string.IsNullOrEmpty(resultAction) ?
-                string.Empty : string.Format("DISABLE_CHECK#PROGRAM SET {0} {1} {2}#ENABLE_CHECK", programNumber,
+                string.Empty : string.Format(Commands.SetProgram, programNumber,
                 resultEvent, resultAction);
         }
 

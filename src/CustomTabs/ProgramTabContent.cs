@@ -27,13 +27,10 @@ namespace Sellera.CustomTabs
 			{
 				if (this.serialService.ConnectedToDevice)
 				{
-					this.serialService.SendCommand("GETPROGRAM", delegate
+					this.serialService.SendCommand(Commands.GetProgram, delegate
 					{
-						Utilities.HandleResponse(new Utilities.ResponseHandler(OnReadProgramListReceived), this.serialService.IncomingData);
-					}, null, delegate
-					{
-						Utilities.SomethingWentWrongMessage();
-					}, false);
+						Utilities.HandleResponse(OnReadProgramListReceived, this.serialService.IncomingData);
+					}, null, Utilities.SomethingWentWrongMessage);
 				}
 				else
 				{
@@ -42,8 +39,8 @@ namespace Sellera.CustomTabs
 			};
 			// The controls are built once, with their index 0 to 34. Rule number n from the device
 			// and the n-th PROGRAM element in a file both map to ProgramControls[n - 1].
-			ProgramControls = new ProgramControl[35];
-			for (int i = 0; i < 35; i++)
+			ProgramControls = new ProgramControl[ProgramsNumber];
+			for (int i = 0; i < ProgramsNumber; i++)
 			{
 				ProgramControls[i] = new ProgramControl(serialService, i);
 				programPanel.Controls.Add(ProgramControls[i]);
@@ -66,7 +63,7 @@ namespace Sellera.CustomTabs
 			// from 35; the remainder is the number of rule lines that follow. For example, a
 			// header of "30" yields 5 lines to parse, lines[1] to lines[5]. Substring throws if
 			// that line is shorter than two characters.
-			int programCount = 35 - Convert.ToInt32(lines[0].Substring(0, 2));
+			int programCount = ProgramsNumber - Convert.ToInt32(lines[0].Substring(0, 2));
 			int actionIndex = 0;
 			for (int j = 1; j <= programCount; j++)
 			{
@@ -204,35 +201,35 @@ namespace Sellera.CustomTabs
 						{
 							case "SMS":
 							{
-								programData.NotNumber = parts[actionIndex + 3].Split('=')[1];
+								programData.NotifyActionNumber = parts[actionIndex + 3].Split('=')[1];
 								// Every token after the text field's first word belongs to the SMS
 								// text, minus the two trailing tokens that are not part of it.
 								// With actionIndex 3 and 12 tokens, extraWords is 12 - 8 - 2 = 2,
 								// so tokens 9 and 10 are joined back onto the text with single
 								// spaces.
 								int extraWords = parts.Length - (actionIndex + 5) - 2;
-								programData.NotText = parts[actionIndex + 5].Split('=')[1];
+								programData.NotifyActionText = parts[actionIndex + 5].Split('=')[1];
 								if (extraWords > 0)
 								{
 									for (int k = 1; k <= extraWords; k++)
 									{
-										programData.NotText += " ";
-										programData.NotText += parts[actionIndex + 5 + k];
+										programData.NotifyActionText += " ";
+										programData.NotifyActionText += parts[actionIndex + 5 + k];
 									}
 								}
 
-								programData.NotType = NotifyAction.Sms;
+								programData.NotifyActionType = NotifyAction.Sms;
 								break;
 							}
 							case "RING":
-								programData.NotNumber = parts[actionIndex + 3].Split('=')[1];
-								programData.NotText = string.Empty;
-								programData.NotType = NotifyAction.Ring;
+								programData.NotifyActionNumber = parts[actionIndex + 3].Split('=')[1];
+								programData.NotifyActionText = string.Empty;
+								programData.NotifyActionType = NotifyAction.Ring;
 								break;
 							case "DOUBLE_RING":
-								programData.NotNumber = parts[actionIndex + 3].Split('=')[1];
-								programData.NotText = string.Empty;
-								programData.NotType = NotifyAction.DoubleRing;
+								programData.NotifyActionNumber = parts[actionIndex + 3].Split('=')[1];
+								programData.NotifyActionText = string.Empty;
+								programData.NotifyActionType = NotifyAction.DoubleRing;
 								break;
 						}
 
@@ -263,7 +260,7 @@ namespace Sellera.CustomTabs
 		public void ReadProgramsFromFile(XmlTextReader reader)
 		{
 			ResetAllPrograms();
-			for (int i = 0; i < 35; i++)
+			for (int i = 0; i < ProgramsNumber; i++)
 			{
 				ProgramControl programControl = ProgramControls[i];
 				reader.ReadToFollowing("PROGRAM");
@@ -484,7 +481,7 @@ namespace Sellera.CustomTabs
 
 		public void ResetAllPrograms()
 		{
-			for (int i = 0; i < 35; i++)
+			for (int i = 0; i < ProgramsNumber; i++)
 			{
 				ProgramControls[i].Reset();
 			}
@@ -492,7 +489,7 @@ namespace Sellera.CustomTabs
 
 		public void SaveAllPrograms()
 		{
-			for (int i = 0; i < 35; i++)
+			for (int i = 0; i < ProgramsNumber; i++)
 			{
 				ProgramControls[i].SaveProgram();
 			}
@@ -506,7 +503,7 @@ namespace Sellera.CustomTabs
 		public void SaveToFile(XmlWriter writer)
 		{
 			writer.WriteStartElement("PROGRAM_LIST");
-			for (int i = 0; i < 35; i++)
+			for (int i = 0; i < ProgramsNumber; i++)
 			{
 				int eventIndex = ProgramControls[i].eventList.SelectedIndex;
 				string inputName = ProgramControls[i].digitalInputEvent.Text;
@@ -526,13 +523,13 @@ namespace Sellera.CustomTabs
 				// Seven characters, Sunday to Saturday, with '_' for an unchecked day; for
 				// example, Monday and Friday alone give "_M___F_". Tuesday and Thursday share the
 				// letter T, so only the position tells them apart.
-				string alarmDays = ((!ProgramControls[i].alarmDays.CheckedItems.Contains("Sunday")) ? "_" : "S");
-				alarmDays += ((!ProgramControls[i].alarmDays.CheckedItems.Contains("Monday")) ? "_" : "M");
-				alarmDays += ((!ProgramControls[i].alarmDays.CheckedItems.Contains("Tuesday")) ? "_" : "T");
-				alarmDays += ((!ProgramControls[i].alarmDays.CheckedItems.Contains("Wednesday")) ? "_" : "W");
-				alarmDays += ((!ProgramControls[i].alarmDays.CheckedItems.Contains("Thursday")) ? "_" : "T");
-				alarmDays += ((!ProgramControls[i].alarmDays.CheckedItems.Contains("Friday")) ? "_" : "F");
-				alarmDays += ((!ProgramControls[i].alarmDays.CheckedItems.Contains("Saturday")) ? "_" : "S");
+				string alarmDays = ProgramControls[i].alarmDays.CheckedItems.Contains("Sunday") ? "S" : "_";
+				alarmDays += ProgramControls[i].alarmDays.CheckedItems.Contains("Monday") ? "M" : "_";
+				alarmDays += ProgramControls[i].alarmDays.CheckedItems.Contains("Tuesday") ? "T" : "_";
+				alarmDays += ProgramControls[i].alarmDays.CheckedItems.Contains("Wednesday") ? "W" : "_";
+				alarmDays += ProgramControls[i].alarmDays.CheckedItems.Contains("Thursday") ? "T" : "_";
+				alarmDays += ProgramControls[i].alarmDays.CheckedItems.Contains("Friday") ? "F" : "_";
+				alarmDays += ProgramControls[i].alarmDays.CheckedItems.Contains("Saturday") ? "S" : "_";
 				int actionIndex = ProgramControls[i].actionList.SelectedIndex;
 				int outputNotifyIndex = ProgramControls[i].outputActionNotify.SelectedIndex;
 				string outputName = ProgramControls[i].outputAction.Text;

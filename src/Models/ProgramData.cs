@@ -125,16 +125,16 @@ namespace Sellera.Models
         /// <summary>
         /// The type of notification that will be triggered by <see cref="NotifyAction"/>.
         /// </summary>
-        public NotifyAction NotType { get; set; }
+        public NotifyAction NotifyActionType { get; set; }
 
         /// <summary>
         /// The number to call or SMS when doing an event <see cref="NotifyAction"/>.
         /// </summary>
-        public string NotNumber { get; set; }
+        public string NotifyActionNumber { get; set; }
 
         /// <summary>
         /// The text to send when doing an event <see cref="NotifyAction"/>.
         /// </summary>
-        public string NotText { get; set; }
+        public string NotifyActionText { get; set; }
     }
 }
