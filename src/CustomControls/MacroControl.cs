@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Sellera.ControlOverrides;
 using Sellera.Forms;
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Properties;
 
@@ -45,13 +46,13 @@ namespace Sellera.CustomControls
             // device and clear both fields instead of saving.
             if (key.Length < 4)
             {
-                serialService.SendCommand(string.Format("MACRO DEL {0}", MacroNumber));
+                serialService.SendCommand(string.Format(Commands.DeleteMacro, MacroNumber));
                 Reset();
 
                 return;
             }
 
-            string command = string.Format("MACRO SET {0} KEY=\"{1}\" MACRO=\"{2}\"", MacroNumber, key,
+            string command = string.Format(Commands.SetMacro, MacroNumber, key,
                 macroText.Text.CleanNewLines());
             serialService.SendCommand(command, onFailure: () => MessageBox.Show(
                 "There was an error during saving.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Error));
@@ -106,8 +107,8 @@ namespace Sellera.CustomControls
         private void CopyButton_Click(object sender, EventArgs e)
         {
             // Uses the same MACRO SET format as SaveMacro, but skips the 4-character key rule.
-            Clipboard.SetText(string.Format("MACRO SET {0} KEY=\"{1}\" MACRO=\"{2}\"",
-                MacroNumber.ToString(), keyText.Text, macroText.Text).CleanNewLines());
+            Clipboard.SetText(string.Format(Commands.SetMacro,
+                MacroNumber, keyText.Text, macroText.Text).CleanNewLines());
 
             MessageBox.Show("Macro copied to clipboard.", "Copy Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

@@ -1,6 +1,7 @@
 using Sellera.ControlOverrides;
 using Sellera.Forms;
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Models;
 using MetroFramework;
@@ -343,7 +344,7 @@ namespace Sellera.CustomControls
             // Only the middle "TUNE id GAIN=g OFFSET=o" segment reaches the clipboard. Splitting
             // on '#' drops the DISABLE_CHECK and ENABLE_CHECK parts that SaveAnalog sends. The
             // offset is copied as typed, so commas are not converted here.
-            Clipboard.SetText(string.Format(@"DISABLE_CHECK#TUNE {0} GAIN={1} OFFSET={2}#ENABLE_CHECK", id, gain, offset).Split('#')[1]);
+            Clipboard.SetText(string.Format(Commands.TuneAnalog, id, gain, offset).Split('#')[1]);
             MessageBox.Show(@"Analog tune command copied to clipboard.", @"Copy Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -357,9 +358,9 @@ namespace Sellera.CustomControls
             }
 
             // Only the offset has ',' turned into '.'. The gain text is sent exactly as typed.
-            string commaOffset = offset.Replace(',', '.');
-            string command = string.Format("DISABLE_CHECK#TUNE {0} GAIN={1} OFFSET={2}#ENABLE_CHECK", id, gain, commaOffset);
-            serialService.SendCommand(command, null, null, null, false);
+            string dotOffset = offset.Replace(',', '.');
+            string command = string.Format(Commands.TuneAnalog, id, gain, dotOffset);
+            serialService.SendCommand(command);
         }
 
         private void ShowTuneWizardForm(int index)

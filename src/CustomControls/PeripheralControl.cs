@@ -1,4 +1,5 @@
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Models;
 using MetroFramework.Controls;
@@ -34,8 +35,8 @@ namespace Sellera.CustomControls
         private MetroLabel output2Label;
         private ToggleControl output1Toggle;
         private MetroLabel output1Label;
-        private MetroLabel metroPanel1;
-        private MetroLabel metroPanel2;
+        private MetroLabel columnSplitter1;
+        private MetroLabel columnSplitter2;
 
         public PeripheralControl(ISerialService serialService, Peripheral peripheral)
         {
@@ -74,17 +75,15 @@ namespace Sellera.CustomControls
                 peripheral.GetInputCommand(),
                 () =>
                 {
-                    // The last argument is false here, and also in every other SendCommand call in
-                    // this class.
                     Utilities.HandleResponse(OnGetInputsReceived, serialService.IncomingData);
-                }, null, Utilities.SomethingWentWrongMessage, false);
+                }, null, Utilities.SomethingWentWrongMessage);
 
             serialService.SendCommand(
                 peripheral.GetAnalogCommand(),
                 () =>
                 {
                     Utilities.HandleResponse(OnGetAnalogsReceived, serialService.IncomingData);
-                }, null, Utilities.SomethingWentWrongMessage, false);
+                }, null, Utilities.SomethingWentWrongMessage);
         }
 
         public void GetOutputState()
@@ -94,7 +93,7 @@ namespace Sellera.CustomControls
                 () =>
                 {
                     Utilities.HandleResponse(OnGetOutputsReceived, serialService.IncomingData);
-                }, null, Utilities.SomethingWentWrongMessage, false);
+                }, null, Utilities.SomethingWentWrongMessage);
         }
 
         private void OnGetAnalogsReceived(string data)
@@ -181,16 +180,16 @@ namespace Sellera.CustomControls
             // DURATION both "0". Switching off sends a plain OUTPUT ...=OFF. No reply callback is
             // given, so the toggle keeps the operator's choice until the next GetOutputState.
             serialService.SendCommand(output1Toggle.Checked 
-                ? string.Format("OUTTIME {0}=ON DELAY ={1} DURATION={2}", peripheral.Outputs[0], "0", "0") 
-                : string.Format("OUTPUT {0}=OFF", peripheral.Outputs[0]), null, null, null, false);
+                ? string.Format(Commands.ManualOn, peripheral.Outputs[0], "0", "0") 
+                : string.Format(Commands.ManualOff, peripheral.Outputs[0]));
         }
 
         private void Output2Toggle_Click(object sender, EventArgs e)
         {
             // This mirrors Output1Toggle_Click for the second output name.
             serialService.SendCommand(output2Toggle.Checked 
-                ? string.Format("OUTTIME {0}=ON DELAY ={1} DURATION={2}", peripheral.Outputs[1], "0", "0") 
-                : string.Format("OUTPUT {0}=OFF", peripheral.Outputs[1]), null, null, null, false);
+                ? string.Format(Commands.ManualOn, peripheral.Outputs[1], "0", "0") 
+                : string.Format(Commands.ManualOff, peripheral.Outputs[1]));
         }
 
         protected override void Dispose(bool disposing)
@@ -226,8 +225,8 @@ namespace Sellera.CustomControls
             this.output2Label = new MetroFramework.Controls.MetroLabel();
             this.output1Toggle = new Sellera.CustomControls.ToggleControl();
             this.output1Label = new MetroFramework.Controls.MetroLabel();
-            this.metroPanel1 = new MetroFramework.Controls.MetroLabel();
-            this.metroPanel2 = new MetroFramework.Controls.MetroLabel();
+            this.columnSplitter1 = new MetroFramework.Controls.MetroLabel();
+            this.columnSplitter2 = new MetroFramework.Controls.MetroLabel();
             this.SuspendLayout();
             // 
             // analog4Label
@@ -430,32 +429,32 @@ namespace Sellera.CustomControls
             this.output1Label.Text = "1";
             this.output1Label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // metroPanel1
+            // columnSplitter1
             // 
-            this.metroPanel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
-            this.metroPanel1.CustomBackground = true;
-            this.metroPanel1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
-            this.metroPanel1.Location = new System.Drawing.Point(172, 22);
-            this.metroPanel1.Name = "metroPanel1";
-            this.metroPanel1.Size = new System.Drawing.Size(5, 67);
-            this.metroPanel1.TabIndex = 204;
+            this.columnSplitter1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
+            this.columnSplitter1.CustomBackground = true;
+            this.columnSplitter1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
+            this.columnSplitter1.Location = new System.Drawing.Point(172, 22);
+            this.columnSplitter1.Name = "columnSplitter1";
+            this.columnSplitter1.Size = new System.Drawing.Size(5, 67);
+            this.columnSplitter1.TabIndex = 204;
             // 
-            // metroPanel2
+            // columnSplitter2
             // 
-            this.metroPanel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
-            this.metroPanel2.CustomBackground = true;
-            this.metroPanel2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
-            this.metroPanel2.Location = new System.Drawing.Point(527, 21);
-            this.metroPanel2.Name = "metroPanel2";
-            this.metroPanel2.Size = new System.Drawing.Size(5, 67);
-            this.metroPanel2.TabIndex = 205;
+            this.columnSplitter2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
+            this.columnSplitter2.CustomBackground = true;
+            this.columnSplitter2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
+            this.columnSplitter2.Location = new System.Drawing.Point(527, 21);
+            this.columnSplitter2.Name = "columnSplitter2";
+            this.columnSplitter2.Size = new System.Drawing.Size(5, 67);
+            this.columnSplitter2.TabIndex = 205;
             // 
             // PeripheralControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.metroPanel2);
-            this.Controls.Add(this.metroPanel1);
+            this.Controls.Add(this.columnSplitter2);
+            this.Controls.Add(this.columnSplitter1);
             this.Controls.Add(this.analog4Label);
             this.Controls.Add(this.analog3Label);
             this.Controls.Add(this.analog2Label);

@@ -1,5 +1,6 @@
 using Sellera.CustomControls;
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Models;
 using System;
@@ -38,9 +39,9 @@ namespace Sellera.CustomTabs
             // On each connect the tune list is requested again so the controls match the device.
             this.serialService.ConnectivityChanged += (object sender, EventArgs args) =>
             {
-                if (this.serialService.ConnectedToDevice && this.serialService.ConnectedToDevice)
+                if (this.serialService.ConnectedToDevice)
                 {
-                    this.serialService.SendCommand("GETTUNE", () =>
+                    this.serialService.SendCommand(Commands.GetTune, () =>
                     {
                         Utilities.HandleResponse(OnReadTuneListReceived, this.serialService.IncomingData);
                     }, null, Utilities.SomethingWentWrongMessage);

@@ -1,6 +1,7 @@
 using Sellera.ControlOverrides;
 using Sellera.CustomControls;
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Models;
 using MetroFramework;
@@ -59,7 +60,7 @@ namespace Sellera.CustomTabs
                 {
                     // The device settings are requested again each time a connection is made, so
                     // the form reflects the device just attached.
-                    this.serialService.SendCommand("GETSETTINGS", () => { Utilities.HandleResponse(OnGetApnReceived, serialService.IncomingData); }, null, Utilities.SomethingWentWrongMessage, false);
+                    this.serialService.SendCommand(Commands.GetGprsSettings, () => { Utilities.HandleResponse(OnGetApnReceived, serialService.IncomingData); }, null, Utilities.SomethingWentWrongMessage);
                 }
             };
             SelleraModel.Instance.PropertyChanged += (sender, args) => {
@@ -203,7 +204,7 @@ namespace Sellera.CustomTabs
 
             // Port and alive values come from the numeric controls' displayed text and are sent
             // unquoted, as is the password. The text fields are wrapped in quotes.
-            string command = $"SETTINGS APN.NAME=\"{apnNameValue}\" APN.USER=\"{apnUser.Text}\" APN.PASS=\"{apnPassword.Text}\" URL_1=\"{url1.Text}\" PORT_1={port1Numeric.Text} ALIVE_1={alive1Numeric.Text} URL_2=\"{url2.Text}\" PORT_2={port2Numeric.Text} ALIVE_2={alive2Numeric.Text} roam={roaming} PASSWORD={password} SUPERVISOR=\"{supervisor}\"";
+            string command = string.Format(Commands.SetApn, apnNameValue, apnUser.Text, apnPassword.Text, url1.Text, port1Numeric.Text, alive1Numeric.Text, url2.Text, port2Numeric.Text, alive2Numeric.Text, roaming, password, supervisor);
 
             serialService.SendCommand(command, () => {
                 // Any reply other than exactly "OK\r\n" is treated as a failure, including "OK"
@@ -212,7 +213,7 @@ namespace Sellera.CustomTabs
                 {
                     Utilities.SomethingWentWrongMessage();
                 }
-            }, null, Utilities.SomethingWentWrongMessage, false);
+            }, null, Utilities.SomethingWentWrongMessage);
 
         }
 

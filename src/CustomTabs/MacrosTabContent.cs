@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Sellera.CustomControls;
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using MetroFramework.Controls;
 
@@ -28,10 +29,10 @@ namespace Sellera.CustomTabs
                 // tab never shows another connection's values.
                 if (this.serialService.ConnectedToDevice)
                 {
-                    this.serialService.SendCommand("GETMACRO", () =>
+                    this.serialService.SendCommand(Commands.GetMacro, () =>
                     {
                         Utilities.HandleResponse(OnGetMacroReceived, this.serialService.IncomingData);
-                    }, null, Utilities.SomethingWentWrongMessage, false);
+                    }, null, Utilities.SomethingWentWrongMessage);
                 }
                 else
                 {
@@ -39,9 +40,9 @@ namespace Sellera.CustomTabs
                 }
             };
 
-            MacroControls = new MacroControl[25];
+            MacroControls = new MacroControl[MacrosNumber];
 
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < MacrosNumber; i++)
             {
                 MacroControls[i] = new MacroControl(serialService, i);
                 macrosPanel.Controls.Add(MacroControls[i]);
@@ -69,7 +70,7 @@ namespace Sellera.CustomTabs
             // The first line starts with a two-digit count that is subtracted from 25, so a value
             // of "05" means 20 macros follow, on lines 1 to 20. A first line shorter than two
             // characters or not numeric throws here.
-            int numberOfMacrosInDevice = 25 - int.Parse(lines[0].Substring(0, 2));
+            int numberOfMacrosInDevice = MacrosNumber - int.Parse(lines[0].Substring(0, 2));
 
             // Every control is cleared first so keys missing from the response do not keep text
             // from an earlier load.
@@ -109,7 +110,7 @@ namespace Sellera.CustomTabs
         /// </summary>
         public void ReadMacrosFromFile(XmlTextReader reader)
         {
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < MacrosNumber; i++)
             {
                 // This depends on exactly 25 KEY/MACRO pairs in the order SaveToFile writes them.
                 // The inner MACRO element is found because ReadToFollowing moves past the start
@@ -129,7 +130,7 @@ namespace Sellera.CustomTabs
         /// </summary>
         public void ResetAllMacros()
         {
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < MacrosNumber; i++)
             {
                 MacroControls[i].Reset();
             }
@@ -140,7 +141,7 @@ namespace Sellera.CustomTabs
         /// </summary>
         public void SaveAllMacros()
         {
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < MacrosNumber; i++)
             {
                 MacroControls[i].SaveMacro();
             }
@@ -153,7 +154,7 @@ namespace Sellera.CustomTabs
         {
             writer.WriteStartElement("MACROS");
 
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < MacrosNumber; i++)
             {
                 // The wrapper and the inner value element share the name MACRO. ReadMacrosFromFile
                 // depends on this nesting.

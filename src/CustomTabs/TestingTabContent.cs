@@ -1,4 +1,5 @@
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Models;
 using MetroFramework.Controls;
@@ -65,7 +66,7 @@ namespace Sellera.CustomTabs
 
         private void GetInputState()
         {
-            serialService.SendCommand("GETINPUT 1 2 3 4", () => Utilities.HandleResponse(OnGetInputsReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
+            serialService.SendCommand("GETINPUT 1 2 3 4", () => Utilities.HandleResponse(OnGetInputsReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage);
             foreach (Control c in peripheralPanel.Controls)
                 if (c is CustomControls.PeripheralControl pControl)
                     pControl.GetInputState();
@@ -73,7 +74,7 @@ namespace Sellera.CustomTabs
 
         private void GetOutputState()
         {
-            serialService.SendCommand("GETOUTPUT 1 2", () => Utilities.HandleResponse(OnGetOutputsReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
+            serialService.SendCommand("GETOUTPUT 1 2", () => Utilities.HandleResponse(OnGetOutputsReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage);
             foreach (Control c in peripheralPanel.Controls)
                 if (c is CustomControls.PeripheralControl pControl)
                     pControl.GetOutputState();
@@ -154,8 +155,8 @@ namespace Sellera.CustomTabs
 
             // Switching on sends OUTTIME with zero delay and duration; switching off sends a plain
             // OUTPUT command.
-            string command = output1Toggle.Checked ? $"OUTTIME {1}=ON DELAY ={0} DURATION={0}" : $"OUTPUT {1}=OFF";
-            serialService.SendCommand(command, () => Utilities.HandleResponse(OnManualDataReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
+            string command = output1Toggle.Checked ? string.Format(Commands.ManualOn, 1, 0, 0) : string.Format(Commands.ManualOff, 1);
+            serialService.SendCommand(command, () => Utilities.HandleResponse(OnManualDataReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage);
         }
 
         private void Output2Toggle_Click(object sender, EventArgs e)
@@ -163,8 +164,8 @@ namespace Sellera.CustomTabs
             if (!serialService.ConnectedToDevice)
                 return;
 
-            string command = output2Toggle.Checked ? $"OUTTIME {2}=ON DELAY ={0} DURATION={0}" : $"OUTPUT {2}=OFF";
-            serialService.SendCommand(command, () => Utilities.HandleResponse(OnManualDataReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage, false);
+            string command = output2Toggle.Checked ? string.Format(Commands.ManualOn, 2, 0, 0) : string.Format(Commands.ManualOff, 2);
+            serialService.SendCommand(command, () => Utilities.HandleResponse(OnManualDataReceived, serialService.IncomingData), null, Utilities.SomethingWentWrongMessage);
         }
 
         private void Reset()

@@ -1,4 +1,5 @@
 using System.Linq;
+using static Sellera.Helpers.Constants;
 
 namespace Sellera.Models
 {
@@ -54,7 +55,7 @@ namespace Sellera.Models
         {
             // Joins the entries with spaces after the command name; two analogs "1" and "3" give
             // "GETANALOG 1 3", and null entries add bare spaces.
-            return Analogs.Aggregate("GETANALOG",
+            return Analogs.Aggregate(Commands.GetAnalogInputBase,
                 (current, analog) => current + " " + analog);
         }
 
@@ -63,7 +64,7 @@ namespace Sellera.Models
         /// </summary>
         public string GetInputCommand()
         {
-            return Inputs.Aggregate("GETINPUT",
+            return Inputs.Aggregate(Commands.GetInputBase,
                 (current, input) => current + " " + input);
         }
 
@@ -72,7 +73,7 @@ namespace Sellera.Models
         /// </summary>
         public string GetOutputCommand()
         {
-            return Outputs.Aggregate("GETOUTPUT",
+            return Outputs.Aggregate(Commands.GetOutputBase,
                 (current, output) => current + " " + output);
         }
     }
