@@ -230,14 +230,14 @@ namespace Sellera.Forms
                         Close();
                         return;
                     }
-                    commandString = commandPrefix.Text ?? "";
+                    commandString = commandPrefix.Text;
                     // Walking Items rather than CheckedItems keeps ports in list order, for
                     // example "GETINPUT 1 3".
-                    foreach (var checkedItem in inputOutputSelection.Items)
+                    foreach (var item in inputOutputSelection.Items)
                     {
-                        if (inputOutputSelection.CheckedItems.Contains(checkedItem))
+                        if (inputOutputSelection.CheckedItems.Contains(item))
                         {
-                            commandString += $" {checkedItem}";
+                            commandString += $" {item}";
                         }
                     }
                     break;

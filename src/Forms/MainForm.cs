@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Sellera.CustomTabs;
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Models;
 using Sellera.Properties;
@@ -123,10 +124,10 @@ namespace Sellera.Forms
             clearButton.Enabled = false;
             var hasError = false;
 
-            serialService.SendCommand("DISABLE_SAVE", null, null, () => { hasError = true; });
-            serialService.SendCommand("PROGRAM CLEAN", null, null, () => { hasError = true; });
-            serialService.SendCommand("MACRO CLEAN", null, null, () => { hasError = true; });
-            serialService.SendCommand("SETTINGS DEFAULT", () =>
+            serialService.SendCommand(Commands.DisableSave, null, null, () => { hasError = true; });
+            serialService.SendCommand(Commands.CleanProgram, null, null, () => { hasError = true; });
+            serialService.SendCommand(Commands.CleanMacros, null, null, () => { hasError = true; });
+            serialService.SendCommand(Commands.DefaultSettings, () =>
             {
                 // SETTINGS DEFAULT and TUNE CLEAN are checked for an exact "OK\r\n" reply. The
                 // three earlier commands are not checked.
@@ -136,7 +137,7 @@ namespace Sellera.Forms
                 }
             }, null, () => { hasError = true; });
 
-            serialService.SendCommand("TUNE CLEAN", () =>
+            serialService.SendCommand(Commands.TuneClean, () =>
             {
                 if (serialService.IncomingData != "OK\r\n")
                 {
@@ -144,7 +145,7 @@ namespace Sellera.Forms
                 }
             }, null, () => { hasError = true; });
 
-            serialService.SendCommand("ENABLE_SAVE", () =>
+            serialService.SendCommand(Commands.EnableSave, () =>
             {
                 clearButton.Enabled = true;
 
@@ -274,7 +275,7 @@ namespace Sellera.Forms
 
         private void ExportButton_Click(object sender, EventArgs e)
         {
-            var saveFileDialog1 = new SaveFileDialog
+            var saveFileDialog = new SaveFileDialog
             {
                 FileName = @"SelleraData.ird",
                 Filter = @"ird files (*.ird)|*.ird",
@@ -282,9 +283,9 @@ namespace Sellera.Forms
                 RestoreDirectory = true
             };
 
-            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+            if (saveFileDialog.ShowDialog() != DialogResult.OK)
             {
-                saveFileDialog1.Dispose();
+                saveFileDialog.Dispose();
                 return;
             }
 
@@ -292,13 +293,13 @@ namespace Sellera.Forms
 
             try
             {
-                stream = saveFileDialog1.OpenFile();
+                stream = saveFileDialog.OpenFile();
             }
             catch
             {
                 MessageBox.Show("File already in use.", "Cannot Open File", MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
-                saveFileDialog1.Dispose();
+                saveFileDialog.Dispose();
                 return;
             }
 
@@ -336,7 +337,7 @@ namespace Sellera.Forms
             }
 
             stream.Close();
-            saveFileDialog1.Dispose();
+            saveFileDialog.Dispose();
         }
 
         private bool HasNewFeaturesSupport()
@@ -350,9 +351,9 @@ namespace Sellera.Forms
 
             var hasNewFeaturesSupport = false;
             // The version is read off the device with a '.', whatever the culture.
-            if (double.TryParse(version, NumberStyles.Float, CultureInfo.InvariantCulture, out var intVersion))
+            if (double.TryParse(version, NumberStyles.Float, CultureInfo.InvariantCulture, out var numericVersion))
             {
-                hasNewFeaturesSupport = intVersion >= SupervisorAndSignalMinimumVersion;
+                hasNewFeaturesSupport = numericVersion >= SupervisorAndSignalMinimumVersion;
             }
 
             return hasNewFeaturesSupport;
@@ -364,7 +365,7 @@ namespace Sellera.Forms
         /// </summary>
         private void ImportButton_Click(object sender, EventArgs e)
         {
-            var saveFileDialog1 = new OpenFileDialog
+            var openFileDialog = new OpenFileDialog
             {
                 FileName = @"SelleraData.ird",
                 Filter = @"ird files (*.ird)|*.ird",
@@ -372,7 +373,7 @@ namespace Sellera.Forms
                 RestoreDirectory = true
             };
 
-            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+            if (openFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -381,13 +382,13 @@ namespace Sellera.Forms
 
             try
             {
-                stream = saveFileDialog1.OpenFile();
+                stream = openFileDialog.OpenFile();
             }
             catch
             {
                 MessageBox.Show("File already in use.", "Cannot Open File", MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
-                saveFileDialog1.Dispose();
+                openFileDialog.Dispose();
                 return;
             }
 
@@ -434,7 +435,7 @@ namespace Sellera.Forms
             }
 
             stream.Close();
-            saveFileDialog1.Dispose();
+            openFileDialog.Dispose();
 
             MessageBox.Show("Loaded the saved configuration.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
@@ -513,19 +514,19 @@ namespace Sellera.Forms
             // The four reads are queued in order, and GETTUNE, which is last, re-enables the
             // button. A GETPROGRAM or GETMACRO error is only reported once GETTUNE completes. A
             // GETSETTINGS error re-enables the button without setting hasError.
-            serialService.SendCommand("GETPROGRAM", () =>
+            serialService.SendCommand(Commands.GetProgram, () =>
             {
                 Utilities.HandleResponse(programTabContent.OnReadProgramListReceived, serialService.IncomingData);
             }, null, () => { hasError = true; });
-            serialService.SendCommand("GETMACRO", () =>
+            serialService.SendCommand(Commands.GetMacro, () =>
             {
                 Utilities.HandleResponse(macrosTabContent.OnGetMacroReceived, serialService.IncomingData);
             }, null, () => { hasError = true; });
-            serialService.SendCommand("GETSETTINGS", () =>
+            serialService.SendCommand(Commands.GetGprsSettings, () =>
             {
                 Utilities.HandleResponse(gprsTabContent.OnGetApnReceived, serialService.IncomingData);
             }, null, () => { refreshButton.Enabled = true; });
-            serialService.SendCommand("GETTUNE", () =>
+            serialService.SendCommand(Commands.GetTune, () =>
             {
                 Utilities.HandleResponse(analogTuneTabContent.OnReadTuneListReceived, serialService.IncomingData);
                 refreshButton.Enabled = true;
@@ -539,7 +540,7 @@ namespace Sellera.Forms
 
         private void RestartButton_Click(object sender, EventArgs e)
         {
-            serialService.SendCommand("RESTART", () =>
+            serialService.SendCommand(Commands.Restart, () =>
             {
                 if (serialService.IncomingData.Equals("OK\r\n"))
                 {
@@ -562,7 +563,7 @@ namespace Sellera.Forms
             saveButton.Enabled = false;
 
             /* Turn off save mode while updating to get peripherals in correct time*/
-            serialService.SendCommand("DISABLE_SAVE", () =>
+            serialService.SendCommand(Commands.DisableSave, () =>
             {
                 if (!serialService.IncomingData.Equals("OK\r\n"))
                 {
@@ -575,7 +576,7 @@ namespace Sellera.Forms
             gprsTabContent.SaveSettings(pinTextBox.Text, supervisorTextBox.Text);
             analogTuneTabContent.SaveTuning();
 
-            serialService.SendCommand("ENABLE_SAVE", () =>
+            serialService.SendCommand(Commands.EnableSave, () =>
             {
                 saveButton.Enabled = true;
                 RefreshButton_Click(this, EventArgs.Empty);
@@ -587,16 +588,16 @@ namespace Sellera.Forms
             peripheralButton.Enabled = false;
             // GETTUNE is queued after GETPERIPHERALS so the tunings arrive once the peripheral
             // list they refer to exists.
-            serialService.SendCommand("GETPERIPHERALS", () =>
+            serialService.SendCommand(Commands.GetPeripherals, () =>
             {
                 Utilities.HandleResponse(data =>
                 {
-                    var index = Utilities.GetLineArray(data);
-                    CreatePeripherals(index);
+                    var lines = Utilities.GetLineArray(data);
+                    CreatePeripherals(lines);
                 }, serialService.IncomingData);
                 peripheralButton.Enabled = true;
             }, null, Utilities.SomethingWentWrongMessage);
-            serialService.SendCommand("GETTUNE", () =>
+            serialService.SendCommand(Commands.GetTune, () =>
             {
                 Utilities.HandleResponse(analogTuneTabContent.OnReadTuneListReceived, serialService.IncomingData);
             }, null, Utilities.SomethingWentWrongMessage);
@@ -640,7 +641,7 @@ namespace Sellera.Forms
             {
                 while (serialService.ConnectedToDevice)
                 {
-                    serialService.SendCommand("GETSETTING SIGNAL",
+                    serialService.SendCommand(Commands.GetSignal,
                         () =>
                         {
                             Utilities.HandleResponse(response =>

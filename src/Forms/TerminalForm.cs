@@ -110,7 +110,7 @@ namespace Sellera.Forms
 
                 // Enable Send
                 sendButton.Enabled = true;
-            }, false);
+            });
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Sellera.CustomControls;
 using Sellera.Helpers;
+using static Sellera.Helpers.Constants;
 using Sellera.Interfaces;
 using Sellera.Models;
 
@@ -198,12 +199,12 @@ namespace Sellera.Forms
                 // shows the error box.
                 while (!IsDisposed)
                 {
-                    serialService.SendCommand("GETANALOG " + analogPort, () =>
+                    serialService.SendCommand(Commands.GetAnalogInputBase + " " + analogPort, () =>
                     {
                         Utilities.HandleResponse(OnGetAnalogReceived, serialService.IncomingData);
                     },
                     null,
-                    Utilities.SomethingWentWrongMessage, false);
+                    Utilities.SomethingWentWrongMessage);
 
                     await Task.Delay(1000);
                 }
