@@ -99,30 +99,30 @@ namespace Sellera.CustomControls
         private void OnGetAnalogsReceived(string data)
         {
             // Replace strips every "ANALOG " in the reply, not just a leading one. Each remaining
-            // line must have the form NAME=VALUE, because match[1] is read without checking its
+            // line must have the form NAME=VALUE, because values[1] is read without checking its
             // length.
             foreach (string line in Utilities.GetLineArray(data.Replace("ANALOG ", string.Empty)))
             {
-                var match = line.Split('=');
+                var values = line.Split('=');
                 // Names are compared exactly and case-sensitively against the configured names.
                 // Lines whose name matches none are ignored. If two slots share a name, only the
                 // first slot is updated.
-                if (match[0].Equals(peripheral.Analogs[0]))
+                if (values[0].Equals(peripheral.Analogs[0]))
                 {
                     // The raw text after '=' is shown unchanged, without any numeric parsing.
-                    analog1ValueLabel.Text = match[1];
+                    analog1ValueLabel.Text = values[1];
                 }
-                else if (match[0].Equals(peripheral.Analogs[1]))
+                else if (values[0].Equals(peripheral.Analogs[1]))
                 {
-                    analog2ValueLabel.Text = match[1];
+                    analog2ValueLabel.Text = values[1];
                 }
-                else if (match[0].Equals(peripheral.Analogs[2]))
+                else if (values[0].Equals(peripheral.Analogs[2]))
                 {
-                    analog3ValueLabel.Text = match[1];
+                    analog3ValueLabel.Text = values[1];
                 }
-                else if (match[0].Equals(peripheral.Analogs[3]))
+                else if (values[0].Equals(peripheral.Analogs[3]))
                 {
-                    analog4ValueLabel.Text = match[1];
+                    analog4ValueLabel.Text = values[1];
                 }
             }
         }
@@ -131,25 +131,25 @@ namespace Sellera.CustomControls
         {
             foreach (var line in Utilities.GetLineArray(data.Replace("INPUT ", string.Empty)))
             {
-                var match = line.Split('=');
+                var values = line.Split('=');
 
-                if (match[0].Equals(peripheral.Inputs[0]))
+                if (values[0].Equals(peripheral.Inputs[0]))
                 {
                     // Only the exact text "ON" checks the toggle. Any other value, including "on",
                     // clears it.
-                    input1Toggle.Checked = match[1].Equals("ON");
+                    input1Toggle.Checked = values[1].Equals("ON");
                 }
-                else if (match[0].Equals(peripheral.Inputs[1]))
+                else if (values[0].Equals(peripheral.Inputs[1]))
                 {
-                    input2Toggle.Checked = match[1].Equals("ON");
+                    input2Toggle.Checked = values[1].Equals("ON");
                 }
-                else if (match[0].Equals(peripheral.Inputs[2]))
+                else if (values[0].Equals(peripheral.Inputs[2]))
                 {
-                    input3Toggle.Checked = match[1].Equals("ON");
+                    input3Toggle.Checked = values[1].Equals("ON");
                 }
-                else if (match[0].Equals(peripheral.Inputs[3]))
+                else if (values[0].Equals(peripheral.Inputs[3]))
                 {
-                    input4Toggle.Checked = match[1].Equals("ON");
+                    input4Toggle.Checked = values[1].Equals("ON");
                 }
             }
         }
@@ -160,15 +160,15 @@ namespace Sellera.CustomControls
             // skipped.
             foreach (var line in Utilities.GetLineArray(data.Replace("OUTPUT ", string.Empty)))
             {
-                var match = line.Split('=');
+                var values = line.Split('=');
 
-                if (match[0].Equals(peripheral.Outputs[0]))
+                if (values[0].Equals(peripheral.Outputs[0]))
                 {
-                    output1Toggle.Checked = match[1].Equals("ON");
+                    output1Toggle.Checked = values[1].Equals("ON");
                 }
-                else if (match[0].Equals(peripheral.Outputs[1]))
+                else if (values[0].Equals(peripheral.Outputs[1]))
                 {
-                    output2Toggle.Checked = match[1].Equals("ON");
+                    output2Toggle.Checked = values[1].Equals("ON");
                 }
             }
         }
